@@ -660,30 +660,30 @@ internal static partial class Module {
     *(((Single*)(((SByte*)self)+628))) = 9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    // The second group goes through lv, which takes a numeric tag (5 to 8) in place of the
+    // The second group goes through CheckSideFlipperCollision, which takes a numeric tag (5 to 8) in place of the
     // overright flag.
-    lv(self, (Vector4f *)(((SByte*)self)+32), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), left1, puck, 5);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+32), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), left1, puck, 5);
     DetectCollisionsResetVertices(self);
     DetectCollisionsSetRotation(self, 0, left1b);
     *(((Single*)(((SByte*)self)+596))) = -4.5f;
     *(((Single*)(((SByte*)self)+628))) = 9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    lv(self, (Vector4f *)(((SByte*)self)+48), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), left1b, puck, 6);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+48), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), left1b, puck, 6);
     DetectCollisionsResetVertices(self);
     DetectCollisionsSetRotation(self, 1, left3);
     *(((Single*)(((SByte*)self)+596))) = -4.5f;
     *(((Single*)(((SByte*)self)+628))) = -9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    lv(self, (Vector4f *)(((SByte*)self)+64), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), left3, puck, 7);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+64), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), left3, puck, 7);
     DetectCollisionsResetVertices(self);
     DetectCollisionsSetRotation(self, 0, right3b);
     *(((Single*)(((SByte*)self)+596))) = 4.5f;
     *(((Single*)(((SByte*)self)+628))) = -9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    lv(self, (Vector4f *)(((SByte*)self)+80), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), right3b, puck, 8);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+80), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), right3b, puck, 8);
     DetectCollisionsResetVertices(self);
   }
   /// <summary>
@@ -756,29 +756,29 @@ internal static partial class Module {
   }
   public static unsafe void DetectCollisionsCheckFlipper(DetectCollisions * self, Vector4f * tops, Vector4f * right3, Vector4f * left1b, Vector4f * rightbar3, Vector4f * leftbar3, Vector4f * leftbar3b, Boolean * inzone, Flipper * flipper, Puck * puck, [MarshalAs(UnmanagedType.U1)] Boolean overright)
   {
-    // overright picks which transform (lz or ma) is applied to all six points before the distance
+    // overright picks which transform (TransformPoint or TransformMirroredPoint) is applied to all six points before the distance
     // tests. The eight-flipper and four-flipper passes set it to true only for the flippers placed
     // on the far side of the z axis.
     if (!overright) {
-      lz(self, tops);
-      lz(self, right3);
-      lz(self, left1b);
-      lz(self, rightbar3);
-      lz(self, leftbar3);
-      lz(self, leftbar3b);
+      TransformPoint(self, tops);
+      TransformPoint(self, right3);
+      TransformPoint(self, left1b);
+      TransformPoint(self, rightbar3);
+      TransformPoint(self, leftbar3);
+      TransformPoint(self, leftbar3b);
     } else {
-      ma(self, tops);
-      ma(self, right3);
-      ma(self, left1b);
-      ma(self, rightbar3);
-      ma(self, leftbar3);
-      ma(self, leftbar3b);
+      TransformMirroredPoint(self, tops);
+      TransformMirroredPoint(self, right3);
+      TransformMirroredPoint(self, left1b);
+      TransformMirroredPoint(self, rightbar3);
+      TransformMirroredPoint(self, leftbar3);
+      TransformMirroredPoint(self, leftbar3b);
     }
     // The distance results are also written into fixed slots at 776 and 780, so the most recently
     // checked flipper's values remain readable after the pass.
-    Single hitTopsRight3 = ((Single)(ly(self, puck, right3, left1b)));
+    Single hitTopsRight3 = ((Single)(DistanceToSegment(self, puck, right3, left1b)));
     *(((Single*)(((SByte*)self)+776))) = hitTopsRight3;
-    Single hitTopsLeft3 = ((Single)(ly(self, puck, leftbar3b, leftbar3)));
+    Single hitTopsLeft3 = ((Single)(DistanceToSegment(self, puck, leftbar3b, leftbar3)));
     *(((Single*)(((SByte*)self)+780))) = hitTopsLeft3;
     DetectCollisionsHandleHits(self, hitTopsRight3, inzone, flipper, puck, tops, hitTopsLeft3, rightbar3);
   }
@@ -794,12 +794,12 @@ internal static partial class Module {
       FlipperSetHit(flipper, true);
       DetectCollisionsHitPuck(self, flipper, puck);
     }
-    // The zone flag lasts only for this step: it is set above and cleared here before lx runs. A
-    // flag left set from an earlier call also triggers lx here once, even when this call finds no
+    // The zone flag lasts only for this step: it is set above and cleared here before BouncePuck runs. A
+    // flag left set from an earlier call also triggers BouncePuck here once, even when this call finds no
     // hit.
     if (*((SByte*)inzone) != 0) {
       *((SByte*)inzone) = 0;
-      lx(self, puck, tops);
+      BouncePuck(self, puck, tops);
     }
     // The second edge is tested after the first one's response has run, so one call can apply two
     // impulses to the same puck.
@@ -812,7 +812,7 @@ internal static partial class Module {
     }
     if (*((SByte*)inzone) != 0) {
       *((SByte*)inzone) = 0;
-      lx(self, puck, rightbar3);
+      BouncePuck(self, puck, rightbar3);
     }
   }
   /// <summary>
@@ -826,11 +826,11 @@ internal static partial class Module {
   public static unsafe void DetectCollisionsHitPuck(DetectCollisions * self, Flipper * flipper, Puck * puck)
   {
     // The stored momentum mixes the puck's own motion with the flipper's: elasticity times puck
-    // velocity, plus flipper velocity times ex, minus that same product divided by elasticity.
+    // velocity, plus flipper velocity times flipperImpulse, minus that same product divided by elasticity.
     // With the defaults (elasticity 2, puck velocity 0.01 / 0.1 = 0.1, flipper velocity 0.01 / 0.1
-    // = 0.1) this is 0.2 + 0.1·ex − 0.05·ex = 0.2 + 0.05·ex. PuckSetMomentum then multiplies it by
+    // = 0.1) this is 0.2 + 0.1·flipperImpulse − 0.05·flipperImpulse = 0.2 + 0.05·flipperImpulse. PuckSetMomentum then multiplies it by
     // the puck mass, so the stored value is 0.1 times this.
-    Single momentum = PuckGetElasticity(puck) * PuckComputeVelocity(puck) + FlipperGetVelocity(flipper) * ex - FlipperGetVelocity(flipper) * ex / PuckGetElasticity(puck);
+    Single momentum = PuckGetElasticity(puck) * PuckComputeVelocity(puck) + FlipperGetVelocity(flipper) * flipperImpulse - FlipperGetVelocity(flipper) * flipperImpulse / PuckGetElasticity(puck);
     // These bare getter calls discard their results. PuckComputeVelocity still rewrites the puck's
     // cached velocity from the stored momentum, which has not changed yet, so this line recomputes
     // the same value. The momentum update only reaches the cache on a later ComputeVelocity call.
@@ -910,8 +910,8 @@ internal static partial class Module {
     *(((Double*)(((SByte*)ret)+376))) = 0.25;
     *(((Double*)(((SByte*)ret)+384))) = 0.0;
     *(((Double*)(((SByte*)ret)+392))) = -2.75;
-    // This runs after the vertices are in place, since mi is handed the whole object.
-    mi((Flipper *)(((SByte*)ret)+0));
+    // This runs after the vertices are in place, since ComputeFlipperNormals is handed the whole object.
+    ComputeFlipperNormals((Flipper *)(((SByte*)ret)+0));
     *(((Single*)(((SByte*)ret)+496))) = 0.100000001490116f;
     *(((Single*)(((SByte*)ret)+500))) = 0.00999999977648258f;
     *((SByte*)(((SByte*)ret)+528)) = 0;
@@ -958,7 +958,7 @@ internal static partial class Module {
     // Each vertex goes out with the normal set just before it. The bottom vertices reuse the top
     // normals with their signs flipped.
     glBegin(((UInt32)(7)));
-    glNormal3f(((Single)((*((Double*)(((Flipper *)(self)))))), ((Single)((*((Double*)(((SByte*)self)+8))))), ((Single)((*((Double*)(((SByte*)self)+16)))))));
+    glNormal3f(((Single)((*((Double*)(((Flipper *)(self))))))), ((Single)((*((Double*)(((SByte*)self)+8))))), ((Single)((*((Double*)(((SByte*)self)+16))))));
     glVertex3f(((Single)((*((Double*)(((SByte*)self)+208))))), ((Single)((*((Double*)(((SByte*)self)+216))))), ((Single)((*((Double*)(((SByte*)self)+224))))));
     glNormal3f(((Single)((*((Double*)(((SByte*)self)+24))))), ((Single)((*((Double*)(((SByte*)self)+32))))), ((Single)((*((Double*)(((SByte*)self)+40))))));
     glVertex3f(((Single)((*((Double*)(((SByte*)self)+232))))), ((Single)((*((Double*)(((SByte*)self)+240))))), ((Single)((*((Double*)(((SByte*)self)+248))))));
@@ -1542,15 +1542,15 @@ internal static partial class Module {
   /// </summary>
   public static unsafe void WindowClassOnMouseMove(WindowClass * self, Int32 newx, Int32 newy) {
     if (*(((bool*)(((SByte*)self)+1936)))) {
-      *(((Single*)(((SByte*)self)+1928))) = ((Single)(((newx - gy) * 0.5f) + (*(((Single*)(((SByte*)self)+1928))))));
+      *(((Single*)(((SByte*)self)+1928))) = ((Single)(((newx - lastMouseX) * 0.5f) + (*(((Single*)(((SByte*)self)+1928))))));
     }
     if (*(((bool*)(((SByte*)self)+1937)))) {
-      *(((Single*)(((SByte*)self)+1932))) = ((Single)(((gx - newy) * 0.0500000007450581f) + (*(((Single*)(((SByte*)self)+1932))))));
+      *(((Single*)(((SByte*)self)+1932))) = ((Single)(((lastMouseY - newy) * 0.0500000007450581f) + (*(((Single*)(((SByte*)self)+1932))))));
     }
-    // Both globals are written after the deltas have been used. gy keeps the previous x and gx the
+    // Both globals are written after the deltas have been used. lastMouseX keeps the previous x and lastMouseY the
     // previous y.
-    gy = ((Int32)(newx));
-    gx = ((Int32)(newy));
+    lastMouseX = ((Int32)(newx));
+    lastMouseY = ((Int32)(newy));
   }
   public static unsafe void WindowClassOnKeyboard(WindowClass * self, Int32 k, [MarshalAs(UnmanagedType.U1)] Boolean down) {
     if (down) {
@@ -1643,24 +1643,24 @@ internal static partial class Module {
   }
   /// <summary>
   /// When the flag at 8062 is set, only the first four flippers advance. Otherwise all eight do.
-  /// Each flipper has a matching float pair: the value at 8028 and up is passed by pointer, so pg
+  /// Each flipper has a matching float pair: the value at 8028 and up is passed by pointer, so UpdateFlipper
   /// can update it, and the one at 7984 and up is passed by value.
   /// </summary>
   public static unsafe void WindowClassUpdateFlippers(WindowClass * self) {
     if (*(((bool*)(((SByte*)self)+8062)))) {
-      pg(self, (Flipper *)(((SByte*)self)+1992), (Single*)(((SByte*)self)+8028), *(((Single*)(((SByte*)self)+7984))));
-      pg(self, (Flipper *)(((SByte*)self)+3648), (Single*)(((SByte*)self)+8040), *(((Single*)(((SByte*)self)+7996))));
-      pg(self, (Flipper *)(((SByte*)self)+2544), (Single*)(((SByte*)self)+8032), *(((Single*)(((SByte*)self)+7988))));
-      pg(self, (Flipper *)(((SByte*)self)+3096), (Single*)(((SByte*)self)+8036), *(((Single*)(((SByte*)self)+7992))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+1992), (Single*)(((SByte*)self)+8028), *(((Single*)(((SByte*)self)+7984))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+3648), (Single*)(((SByte*)self)+8040), *(((Single*)(((SByte*)self)+7996))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+2544), (Single*)(((SByte*)self)+8032), *(((Single*)(((SByte*)self)+7988))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+3096), (Single*)(((SByte*)self)+8036), *(((Single*)(((SByte*)self)+7992))));
     } else {
-      pg(self, (Flipper *)(((SByte*)self)+1992), (Single*)(((SByte*)self)+8028), *(((Single*)(((SByte*)self)+7984))));
-      pg(self, (Flipper *)(((SByte*)self)+3648), (Single*)(((SByte*)self)+8040), *(((Single*)(((SByte*)self)+7996))));
-      pg(self, (Flipper *)(((SByte*)self)+2544), (Single*)(((SByte*)self)+8032), *(((Single*)(((SByte*)self)+7988))));
-      pg(self, (Flipper *)(((SByte*)self)+3096), (Single*)(((SByte*)self)+8036), *(((Single*)(((SByte*)self)+7992))));
-      pg(self, (Flipper *)(((SByte*)self)+4200), (Single*)(((SByte*)self)+8044), *(((Single*)(((SByte*)self)+8000))));
-      pg(self, (Flipper *)(((SByte*)self)+4752), (Single*)(((SByte*)self)+8048), *(((Single*)(((SByte*)self)+8004))));
-      pg(self, (Flipper *)(((SByte*)self)+5304), (Single*)(((SByte*)self)+8052), *(((Single*)(((SByte*)self)+8008))));
-      pg(self, (Flipper *)(((SByte*)self)+5856), (Single*)(((SByte*)self)+8056), *(((Single*)(((SByte*)self)+8012))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+1992), (Single*)(((SByte*)self)+8028), *(((Single*)(((SByte*)self)+7984))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+3648), (Single*)(((SByte*)self)+8040), *(((Single*)(((SByte*)self)+7996))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+2544), (Single*)(((SByte*)self)+8032), *(((Single*)(((SByte*)self)+7988))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+3096), (Single*)(((SByte*)self)+8036), *(((Single*)(((SByte*)self)+7992))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+4200), (Single*)(((SByte*)self)+8044), *(((Single*)(((SByte*)self)+8000))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+4752), (Single*)(((SByte*)self)+8048), *(((Single*)(((SByte*)self)+8004))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+5304), (Single*)(((SByte*)self)+8052), *(((Single*)(((SByte*)self)+8008))));
+      UpdateFlipper(self, (Flipper *)(((SByte*)self)+5856), (Single*)(((SByte*)self)+8056), *(((Single*)(((SByte*)self)+8012))));
     }
   }
   /// <summary>
@@ -2055,12 +2055,12 @@ internal static partial class Module {
     *((Double*)(((SByte*)self)+80)) = 0.0;
   }
   /// <summary>
-  /// Both x and z come from io and y is 0, so the default direction lies flat on the rink.
+  /// Both x and z come from defaultDirectionComponent and y is 0, so the default direction lies flat on the rink.
   /// </summary>
   public static unsafe Vector3d* PuckGetDefaultDirection(Puck * self, Vector3d* ret) {
-    *((Double*)ret) = io;
+    *((Double*)ret) = defaultDirectionComponent;
     *((Double*)(((SByte*)ret)+8)) = 0.0;
-    *((Double*)(((SByte*)ret)+16)) = io;
+    *((Double*)(((SByte*)ret)+16)) = defaultDirectionComponent;
     return ret;
   }
   /// <summary>
