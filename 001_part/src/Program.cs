@@ -5,6 +5,6 @@ static class Program
 {
     static int Main(string[] args)
     {
-        return 0;
+        return Module.ClientStart();
     }
 }

@@ -7,24 +7,33 @@ internal static partial class Module {
   public static unsafe extern void AppDestroy(gxbase.App * other);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void delete(void * buffer);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern gxbase.Image * ImageCreate(gxbase.Image * o);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void ImageDestroy(gxbase.Image * obj);
+  [DllImport("gxbase")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void ImageFree(gxbase.Image * obj);
+  [DllImport("gxbase")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 ImageBuildMipmaps(gxbase.Image * obj);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glTexEnvf(System.UInt32 target, System.UInt32 pname, System.Single param);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glTexParameteri(System.UInt32 target, System.UInt32 pname, System.Int32 param);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glBindTexture(System.UInt32 target, System.UInt32 texture);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glGenTextures(System.Int32 n, System.UInt32 * textures);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.SByte * StringCStr(std.f * s);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean ImageLoad(gxbase.Image * obj, System.SByte * filename);
@@ -60,12 +69,14 @@ internal static partial class Module {
   public static unsafe extern std._Lockit * LockitCreate(std._Lockit * other, System.Int32 _Kindx);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.UInt32 WideCtypeGetCategory(std.locale.facet * * pp);
+  [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void StringDestroy(std.f * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringAppend(std.f * this_, std.f * other);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringCreate(std.f * this_, std.f * _Other);
+  [DllImport("cxxrt", EntryPoint = "StringCreateFromText")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringCreate(std.f * this_, System.SByte * _Ntcts);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -74,6 +85,7 @@ internal static partial class Module {
   public static unsafe extern std.f * StringAppend(std.f * this_, System.SByte * _Ntcts);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringAppend(std.f * this_, System.SByte _Ch);
+  [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void WideStringDestroy(std.z * other);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -202,10 +214,12 @@ internal static partial class Module {
   public static unsafe extern System.UInt16 WideIosWiden(std.af * this_, System.SByte _Byte);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void MemoryFree(void * pUD);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void * MemoryAllocate(System.UInt32 s);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringAssign(std.f * this_, System.SByte * _Ntcts);
+  [DllImport("cxxrt", EntryPoint = "StringCreateEmpty")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringCreate(std.f * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -214,93 +228,132 @@ internal static partial class Module {
   public static unsafe extern void StreamInitDestroy(std.ao * other);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void StreamInitRelease(std.ao * other);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glEnd();
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glVertex3f(System.Single x, System.Single y, System.Single z);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glNormal3f(System.Single nx, System.Single ny, System.Single nz);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glBegin(System.UInt32 mode);
+  [DllImport("libGLU.so.1")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void gluPartialDisk(GLUquadric * quad, System.Double inner, System.Double outer, System.Int32 slices, System.Int32 loops, System.Double start, System.Double sweep);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glPopMatrix();
+  [DllImport("libGLU.so.1")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void gluCylinder(GLUquadric * quad, System.Double b, System.Double t, System.Double h, System.Int32 s, System.Int32 l);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glRotatef(System.Single a, System.Single x, System.Single y, System.Single z);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glTranslatef(System.Single x, System.Single y, System.Single z);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glPushMatrix();
+  [DllImport("libGLU.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern GLUquadric * gluNewQuadric();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void FileStreamDestroy(std.ak * this_);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void FileStreamClose(std.ak * this_);
+  [DllImport("cxxrt", EntryPoint = "InputReadFloat")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.o * InputRead(std.o * this_, System.Single * _Val);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glVertex4fv(System.Single * v);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glTexCoord2fv(System.Single * v);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glNormal3fv(System.Single * v);
+  [DllImport("libGLU.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void gluQuadricNormals(GLUquadric * quad, System.UInt32 normal);
+  [DllImport("libGLU.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void gluQuadricTexture(GLUquadric * quad, System.Byte texture);
+  [DllImport("cxxrt", EntryPoint = "InputReadCount")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.o * InputRead(std.o * this_, System.UInt32 * _Val);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void FileStreamOpen(std.ak * this_, System.SByte * _Str, System.Int32 _Count, System.Int32 _Off);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.ak * FileStreamCreate(std.ak * this_, System.Int32 _Off);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glDisable(System.UInt32 cap);
+  [DllImport("libGLU.so.1")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void gluSphere(GLUquadric * qobj, System.Double radius, System.Int32 slices, System.Int32 stacks);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glEnable(System.UInt32 cap);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glLightf(System.UInt32 light, System.UInt32 pname, System.Single param);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glLightfv(System.UInt32 light, System.UInt32 pname, System.Single * @params);
+  [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.f * StringAssign(std.f * this_, std.f * _Right);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glLightModeli(System.UInt32 pname, System.Int32 param);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glColor4f(System.Single red, System.Single green, System.Single blue, System.Single alpha);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glClearColor(System.Single red, System.Single green, System.Single blue, System.Single alpha);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glBlendFunc(System.UInt32 sfactor, System.UInt32 dfactor);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glColorMaterial(System.UInt32 face, System.UInt32 mode);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glShadeModel(System.UInt32 mode);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glDepthFunc(System.UInt32 func);
+  [DllImport("libGLU.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void gluPerspective(System.Double fovy, System.Double aspect, System.Double zNear, System.Double zFar);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glLoadIdentity();
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glMatrixMode(System.UInt32 mode);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void GLWindowSwapBuffers(gxbase.GLWindow * window);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glViewport(System.Int32 x, System.Int32 y, System.Int32 width, System.Int32 height);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void GLWindowSetTitle(gxbase.GLWindow * window, System.SByte * s);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean GLWindowKeyDown(gxbase.GLWindow * window, System.Int32 key);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void GLWindowSetSize(gxbase.GLWindow * window, System.Int32 newx, System.Int32 newy);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern gxbase.GLWindow * GLWindowCreate(gxbase.GLWindow * other);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -309,39 +362,52 @@ internal static partial class Module {
   public static extern void glColor3f(System.Single red, System.Single green, System.Single blue);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glRasterPos3f(System.Single x, System.Single y, System.Single z);
+  [DllImport("libc.so.6")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void exit(System.Int32 exit_code);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean GLWindowSetFullscreen(gxbase.GLWindow * window, System.Boolean fullscreenflag);
+  [DllImport("libc.so.6")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Int32 tolower(System.Int32 c);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern gxbase.App * AppCreate(gxbase.App * other);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Double TimerElapsed();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void GLWindowRedraw(gxbase.GLWindow * window);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glMaterialfv(System.UInt32 face, System.UInt32 pname, System.Single * @params);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 GLWindowWidth(gxbase.GLWindow * winclass);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 GLWindowHeight(gxbase.GLWindow * winclass);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glPolygonMode(System.UInt32 face, System.UInt32 mode);
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glClear(System.UInt32 mask);
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Int32 getche();
+  [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.m * OutputWriteString(std.m * other, System.SByte * _File);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Double TimerDelta();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void TimerReset();
+  [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glMaterialf(System.UInt32 face, System.UInt32 pname, System.Single param);
+  [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.UInt32 _mainCRTStartup();
 

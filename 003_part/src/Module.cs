@@ -90,6 +90,7 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.TextStream* WriteText(std.TextStream* stream, sbyte* text);
 
+	[DllImport("gxbase", EntryPoint = "GLWindowRedraw")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void Redraw(gxbase.GLWindow* window);
