@@ -8,6 +8,7 @@
 #include <cstdlib>
 #include <cstring>
 #include <map>
+#include <time.h>
 
 typedef void (*Handler)(void *);
 typedef void (*SizeHandler)(void *, int, int);
@@ -62,7 +63,20 @@ void GLWindowSetTitle(GLWindow *w, const char *title) { glutSetWindow(w->id); gl
 void GLWindowSetSize(GLWindow *w, int width, int height) { glutSetWindow(w->id); glutReshapeWindow(width, height); }
 int GLWindowWidth(GLWindow *w) { glutSetWindow(w->id); return glutGet(GLUT_WINDOW_WIDTH); }
 int GLWindowHeight(GLWindow *w) { glutSetWindow(w->id); return glutGet(GLUT_WINDOW_HEIGHT); }
-void GLWindowSwapBuffers(GLWindow *w) { glutSetWindow(w->id); glutSwapBuffers(); }
+// Shows the frame, at most 60 a second, as a display's refresh would.
+void GLWindowSwapBuffers(GLWindow *w) {
+  static timespec next;
+  timespec now;
+  clock_gettime(CLOCK_MONOTONIC, &now);
+  if (now.tv_sec < next.tv_sec || (now.tv_sec == next.tv_sec && now.tv_nsec < next.tv_nsec)) {
+    clock_nanosleep(CLOCK_MONOTONIC, TIMER_ABSTIME, &next, nullptr);
+    now = next;
+  }
+  next.tv_sec = now.tv_sec + (now.tv_nsec + 16666667) / 1000000000;
+  next.tv_nsec = (now.tv_nsec + 16666667) % 1000000000;
+  glutSetWindow(w->id);
+  glutSwapBuffers();
+}
 void GLWindowRedraw(GLWindow *w) { glutPostWindowRedisplay(w->id); }
 unsigned char GLWindowKeyDown(GLWindow *, int k) { return keys[k & 255]; }
 unsigned char GLWindowSetFullscreen(GLWindow *w, unsigned char on) {

@@ -169,9 +169,9 @@ internal static partial class Module {
   /// <summary>White light with a little ambient, slowly fading with distance; spots point down.</summary>
   [SpecialName]
   public static unsafe Lights* LightsCreate(Lights * ret) {
-    LightsSetDiffuse(ret, 0.8f, 0.8f, 0.8f, 1.0f);
-    LightsSetAmbient(ret, 0.1f, 0.1f, 0.1f, 1.0f);
-    LightsSetSpecular(ret, 0.6f, 0.6f, 0.6f, 1.0f);
+    LightsSetDiffuse(ret, 0.5f, 0.5f, 0.5f, 1.0f);
+    LightsSetAmbient(ret, 0.05f, 0.05f, 0.05f, 1.0f);
+    LightsSetSpecular(ret, 0.5f, 0.5f, 0.5f, 1.0f);
     LightsSetSpotDirection(ret, 0.0f, -1.0f, 0.0f);
     LightsSetSpotExponent(ret, 2.0f);
     LightsSetSpotCutoff(ret, 60.0f);
