@@ -235,6 +235,18 @@ internal static partial class Module {
     return ret;
   }
 
+  /// <summary>
+  /// The mode and player bytes: 8062 for a two-player game; 9 for players 1 and 3, 10 for 2 and 4
+  /// (which of the pair); in a four-player game 7977 for players 1 and 2, 7978 for 3 and 4.
+  /// </summary>
+  public static unsafe void WindowClassSetPlayer(WindowClass * self, Int32 players, Int32 number) {
+    SByte* window = (SByte*)self;
+    *((bool*)(window + 8062)) = players == 2;
+    *((bool*)(window + ((number & 1) != 0 ? 9 : 10))) = true;
+    if (players == 4) {
+      *((bool*)(window + (number <= 2 ? 7977 : 7978))) = true;
+    }
+  }
   /// <summary>One answer character from the console, past spaces and line ends; −1 at its end.</summary>
   static Int32 ReadAnswer() {
     Int32 c;
@@ -250,8 +262,7 @@ internal static partial class Module {
   }
   /// <summary>
   /// The client: asks for the mode, the player and the name, makes the window, sets its mode and
-  /// player bytes (8062 two-player; 9 or 10 which of the pair; 7977 or 7978 which end in four-player
-  /// mode) and enters the window library's loop.
+  /// player bytes and enters the window library's loop.
   /// </summary>
   public static unsafe Int32 ClientStart() {
     Int32 mode, number;
@@ -280,13 +291,9 @@ internal static partial class Module {
     StringDestroy(&text);
     Marshal.FreeHGlobal((IntPtr)chars);
     AppCreate((gxbase.App *)MemoryAllocate(4));
-    SByte* window = (SByte*)WindowClassCreate((WindowClass *)MemoryAllocate(8064));
-    *((bool*)(window + 8062)) = players == 2;
-    *((bool*)(window + ((number & 1) != 0 ? 9 : 10))) = true;
-    if (players == 4) {
-      *((bool*)(window + (number <= 2 ? 7977 : 7978))) = true;
-    }
-    WindowClassSetTitle((WindowClass *)window, "Hockey - " + new String(UserGetName(player)) + " (player " + number + ")");
+    WindowClass* window = WindowClassCreate((WindowClass *)MemoryAllocate(8064));
+    WindowClassSetPlayer(window, players, number);
+    WindowClassSetTitle(window, "Hockey - " + new String(UserGetName(player)) + " (player " + number + ")");
     _mainCRTStartup();
     return 0;
   }
