@@ -162,7 +162,11 @@ internal static partial class Module {
     }
     glEnable(((UInt32)(3553)));
     glBindTexture(((UInt32)(3553)), BitmapFileGetTexture((BitmapFile *)(window + 928)));
-    MoveAndDrawPuck(puck);
+    if (game == null) {
+      MoveAndDrawPuck(puck);
+    } else {
+      WindowClassPlayNetworked(self, puck);
+    }
     glDisable(((UInt32)(3553)));
     WindowClassSwapBuffers(self);
   }
@@ -261,17 +265,26 @@ internal static partial class Module {
     Marshal.FreeHGlobal((IntPtr)text);
   }
   /// <summary>
-  /// The client: asks for the mode, the player and the name, makes the window, sets its mode and
-  /// player bytes and enters the window library's loop.
+  /// The client, joined to the server: takes the mode from the server or, for the game's first
+  /// client, asks for it; asks for the player and the name, makes the window, sets its mode and
+  /// player bytes, holds the puck until play starts (the last player's client starts it) and enters
+  /// the window library's loop.
   /// </summary>
   public static unsafe Int32 ClientStart() {
     Int32 mode, number;
-    do {
-      Ask("Two or four players (2/4)? ");
-      mode = ReadAnswer();
-      if (mode < 0) return 1;
-    } while (mode != '2' && mode != '4');
-    Int32 players = mode - '0';
+    if (game.TwoPlayerGame() || game.FourPlayerGame()) {
+      mode = game.TwoPlayerGame() ? '2' : '4';
+      Ask((mode == '2' ? "Two" : "Four") + "-player game.");
+    } else {
+      do {
+        Ask("Two or four players (2/4)? ");
+        mode = ReadAnswer();
+        if (mode < 0) return 1;
+      } while (mode != '2' && mode != '4');
+      game.TwoPlayerGame(mode == '2');
+      game.FourPlayerGame(mode == '4');
+    }
+    players = mode - '0';
     do {
       Ask("\nWhich player are you (1-" + players + ")? ");
       number = ReadAnswer();
@@ -293,7 +306,11 @@ internal static partial class Module {
     AppCreate((gxbase.App *)MemoryAllocate(4));
     WindowClass* window = WindowClassCreate((WindowClass *)MemoryAllocate(8064));
     WindowClassSetPlayer(window, players, number);
-    WindowClassSetTitle(window, "Hockey - " + new String(UserGetName(player)) + " (player " + number + ")");
+    playerNumber = number;
+    *(((SByte*)window) + 7852 + 12) = 1;
+    if (number == players) {
+      game.SetStartPlay(true);
+    }
     _mainCRTStartup();
     return 0;
   }
