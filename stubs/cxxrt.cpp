@@ -11,7 +11,6 @@ extern "C" {
 void *StringCreateFromText(std::string **s, const char *text) { *s = new std::string(text); return s; }
 void *StringCreateEmpty(std::string **s) { *s = new std::string(); return s; }
 const char *StringCStr(std::string **s) { return (*s)->c_str(); }
-void *StringAssignText(std::string **s, const char *text) { **s = text; return s; }
 void *StringAssign(std::string **s, std::string **other) { **s = **other; return s; }
 void StringDestroy(std::string **s) { delete *s; *s = nullptr; }
 
@@ -20,7 +19,6 @@ void FileStreamOpen(std::ifstream **stream, const char *name, int, int) { (*stre
 void *InputReadFloat(std::ifstream **stream, float *value) { **stream >> *value; return stream; }
 void *InputReadCount(std::ifstream **stream, unsigned *value) { **stream >> *value; return stream; }
 void FileStreamClose(std::ifstream **stream) { (*stream)->close(); }
-void FileStreamDestroy(std::ifstream **stream) { delete *stream; *stream = nullptr; }
 
 // The console: the stream argument stands for std::cout.
 void *OutputWriteString(void *out, const char *text) { std::cout << text << std::flush; return out; }
@@ -32,6 +30,4 @@ int getche() {
 }
 
 void *MemoryAllocate(unsigned size) { return calloc(1, size); }
-void MemoryFree(void *memory) { free(memory); }
-void delete_(void *memory) { free(memory); }
 }

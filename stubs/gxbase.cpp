@@ -18,7 +18,6 @@ struct GLWindow { Handlers *handlers; int id; };
 struct Image { unsigned char *pixels; unsigned short width, height; };
 
 static std::map<int, GLWindow *> windows;
-static bool keys[256];
 static GLWindow *current() { return windows[glutGetWindow()]; }
 
 static void display() { GLWindow *w = current(); if (w->handlers->display) w->handlers->display(w); }
@@ -29,7 +28,7 @@ static void idle() {
   }
 }
 static void reshape(int width, int height) { GLWindow *w = current(); if (w->handlers->resize) w->handlers->resize(w, width, height); }
-static void key(unsigned char k, bool down) { keys[k] = down; GLWindow *w = current(); if (w->handlers->keyboard) w->handlers->keyboard(w, k, down); }
+static void key(unsigned char k, bool down) { GLWindow *w = current(); if (w->handlers->keyboard) w->handlers->keyboard(w, k, down); }
 static void keyDown(unsigned char k, int, int) { key(k, true); }
 static void keyUp(unsigned char k, int, int) { key(k, false); }
 static void mouse(int button, int state, int, int) { GLWindow *w = current(); if (w->handlers->mouseButton) w->handlers->mouseButton(w, button, state == GLUT_DOWN); }
@@ -58,7 +57,6 @@ void *GLWindowCreate(GLWindow *w) {
   glutPassiveMotionFunc(motion);
   return w;
 }
-void GLWindowDestroy(GLWindow *w) { windows.erase(w->id); glutDestroyWindow(w->id); }
 void GLWindowSetTitle(GLWindow *w, const char *title) { glutSetWindow(w->id); glutSetWindowTitle(title); }
 void GLWindowSetSize(GLWindow *w, int width, int height) { glutSetWindow(w->id); glutReshapeWindow(width, height); }
 int GLWindowWidth(GLWindow *w) { glutSetWindow(w->id); return glutGet(GLUT_WINDOW_WIDTH); }
@@ -78,7 +76,6 @@ void GLWindowSwapBuffers(GLWindow *w) {
   glutSwapBuffers();
 }
 void GLWindowRedraw(GLWindow *w) { glutPostWindowRedisplay(w->id); }
-unsigned char GLWindowKeyDown(GLWindow *, int k) { return keys[k & 255]; }
 unsigned char GLWindowSetFullscreen(GLWindow *w, unsigned char on) {
   glutSetWindow(w->id);
   if (on) glutFullScreen(); else glutLeaveFullScreen();
@@ -97,7 +94,6 @@ unsigned int _mainCRTStartup() {
 
 Image *ImageCreate(Image *image) { memset(image, 0, sizeof(Image)); return image; }
 void ImageFree(Image *image) { free(image->pixels); image->pixels = nullptr; }
-void ImageDestroy(Image *image) { ImageFree(image); }
 // A plain BMP: uncompressed, 24 or 32 bits a pixel, rows bottom up; kept as RGB rows.
 unsigned char ImageLoad(Image *image, const char *fileName) {
   FILE *file = fopen(fileName, "rb");
