@@ -50,8 +50,7 @@ internal static partial class Module {
   /// translation matrix (136) to the flipper's place on the rink.
   /// </summary>
   public static unsafe void TransformPoint(DetectCollisions * self, Vector4f* v) {
-    MatrixTransform((Matrix *)(((SByte*)self)+264), v);
-    MatrixTransform((Matrix *)(((SByte*)self)+136), v);
+    TurnAndPlace(self, v, 1.0f, 0.0f);
   }
   /// <summary>
   /// For the flippers on the far side of z: the rotated point is turned half round (x and z
@@ -60,7 +59,7 @@ internal static partial class Module {
   public static unsafe void TransformMirroredPoint(DetectCollisions * self, Vector4f* v) {
     TurnAndPlace(self, v, -1.0f, 0.0f);
   }
-  /// <summary>Rotation, then (x, z) → (cos·x + sin·z, −sin·x + cos·z) for the quarter turns, then translation.</summary>
+  /// <summary>Rotation, then (x, z) → (cos·x + sin·z, −sin·x + cos·z) for no, half or quarter turns, then translation.</summary>
   static unsafe void TurnAndPlace(DetectCollisions * self, Vector4f* v, Single cos, Single sin) {
     MatrixTransform((Matrix *)(((SByte*)self)+264), v);
     Single x = *((Single*)v);
