@@ -443,7 +443,7 @@ internal static partial class Module {
     glBindTexture(((UInt32)(3553)), ((UInt32)(*(((Int32*)(((SByte*)self)+8))))));
     glTexParameteri(((UInt32)(3553)), ((UInt32)(10242)), ((Int32)(33071)));
     glTexParameteri(((UInt32)(3553)), ((UInt32)(10243)), ((Int32)(33071)));
-    glTexParameteri(((UInt32)(3553)), ((UInt32)(10240)), ((Int32)(9987)));
+    glTexParameteri(((UInt32)(3553)), ((UInt32)(10240)), ((Int32)(9729)));
     glTexParameteri(((UInt32)(3553)), ((UInt32)(10241)), ((Int32)(9987)));
     glTexEnvf(((UInt32)(8960)), ((UInt32)(8704)), ((Single)(8448.0)));
     ImageBuildMipmaps((gxbase.Image *)(((SByte*)self)+0));
@@ -2106,7 +2106,7 @@ internal static partial class Module {
     *(((Single*)(((SByte*)ret)+32))) = 0.0f;
     *(((Single*)(((SByte*)ret)+20))) = 0.100000001490116f;
     *(((Single*)(((SByte*)ret)+24))) = 0.00999999977648258f;
-    *(((Single*)(((SByte*)ret)+104))) = 1.0f;
+    *(((Single*)(((SByte*)ret)+104))) = 0.100000001490116f;
     *(((Single*)(((SByte*)ret)+108))) = 0.100000001490116f;
     return ret;
   }

@@ -172,10 +172,10 @@ internal partial class Module
 		// GL_TEXTURE_2D, clamped to edge, trilinear mipmapping, modulated
 		glBindTexture(3553u, *textureId);
 		// Enum values: 10242/10243 are wrap S/T, 33071 is GL_CLAMP_TO_EDGE, 10240/10241 are
-		// mag/min filter, 9987 is GL_LINEAR_MIPMAP_LINEAR, and 8448 is GL_MODULATE.
+		// mag/min filter, 9729 is GL_LINEAR, 9987 is GL_LINEAR_MIPMAP_LINEAR, and 8448 is GL_MODULATE.
 		glTexParameteri(3553u, 10242u, 33071);
 		glTexParameteri(3553u, 10243u, 33071);
-		glTexParameteri(3553u, 10240u, 9987);
+		glTexParameteri(3553u, 10240u, 9729);
 		glTexParameteri(3553u, 10241u, 9987);
 		glTexEnvf(8960u, 8704u, 8448f);
 		BuildMipmaps((gxbase.Image*)bitmap);
@@ -1254,7 +1254,7 @@ internal partial class Module
 		*(float*)(self + 32) = 0f;
 		*(float*)(self + 20) = 0.1f;
 		*(float*)(self + 24) = 0.01f;
-		*(float*)(self + 104) = 1f;
+		*(float*)(self + 104) = 0.1f;
 		*(float*)(self + 108) = 0.1f;
 		return puck;
 	}
