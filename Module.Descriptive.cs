@@ -3,6 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
+/// <summary>
+/// The client's functions under descriptive, verb-first names (ConstructFlipper, DrawFlipper, ...),
+/// and the puck's motion (MoveAndDrawPuck) and the idle handler, which only this file holds.
+/// </summary>
 internal partial class Module
 {
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
