@@ -71,11 +71,11 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.OutputStream* WriteValue(std.OutputStream* stream, float* value);
+	public static extern unsafe std.InputStream* WriteValue(std.InputStream* stream, float* value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.OutputStream* WriteValue(std.OutputStream* stream, uint* value);
+	public static extern unsafe std.InputStream* WriteValue(std.InputStream* stream, uint* value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -92,7 +92,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.TextStream* WriteText(std.TextStream* stream, sbyte* text);
+	public static extern unsafe std.OutputStream* WriteText(std.OutputStream* stream, sbyte* text);
 
 	[DllImport("gxbase", EntryPoint = "GLWindowRedraw")]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -743,7 +743,7 @@ internal partial class Module
 	public static unsafe void WriteWallVertices(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
-		std.OutputStream* stream = (std.OutputStream*)(self + 8);
+		std.InputStream* stream = (std.InputStream*)(self + 8);
 		for (uint i = 0u; i < *(uint*)(self + 616); i++)
 		{
 			float* vertex = *(float**)(self + 620) + i * 4u;
@@ -759,7 +759,7 @@ internal partial class Module
 	public static unsafe void WriteWallNormals(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
-		std.OutputStream* stream = (std.OutputStream*)(self + 160);
+		std.InputStream* stream = (std.InputStream*)(self + 160);
 		for (uint i = 0u; i < *(uint*)(self + 616); i++)
 		{
 			float* normal = *(float**)(self + 624) + i * 3u;
@@ -781,7 +781,7 @@ internal partial class Module
 	public static unsafe void WriteFloorNormals(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
-		std.OutputStream* stream = (std.OutputStream*)(self + 464);
+		std.InputStream* stream = (std.InputStream*)(self + 464);
 		for (uint i = 0u; i < *(uint*)self; i++)
 		{
 			float* normal = *(float**)(self + 628) + i * 3u;
@@ -810,7 +810,7 @@ internal partial class Module
 	public static unsafe void WriteFloorVertices(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
-		std.OutputStream* stream = (std.OutputStream*)(self + 312);
+		std.InputStream* stream = (std.InputStream*)(self + 312);
 		for (uint i = 0u; i < *(uint*)self; i++)
 		{
 			float* vertex = *(float**)(self + 4) + i * 4u;

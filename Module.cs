@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 internal static partial class Module {
   // Methods
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void AppDestroy(gxbase.App * other);
+  public static unsafe extern void AppDestroy(gxbase.App * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void delete(void * buffer);
   [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern gxbase.Image * ImageCreate(gxbase.Image * o);
+  public static unsafe extern gxbase.Image * ImageCreate(gxbase.Image * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void ImageDestroy(gxbase.Image * obj);
   [DllImport("gxbase")]
@@ -32,25 +32,25 @@ internal static partial class Module {
   public static unsafe extern void glGenTextures(System.Int32 n, System.UInt32 * textures);
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.SByte * StringCStr(std.f * s);
+  public static unsafe extern System.SByte * StringCStr(std.String * s);
   [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean ImageLoad(gxbase.Image * obj, System.SByte * filename);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void WideStreamBufferLock(std.s * other);
+  public static unsafe extern void WideStreamBufferLock(std.WideStreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.s * WideIosGetBuffer(std.af * other);
+  public static unsafe extern std.WideStreamBuffer * WideIosGetBuffer(std.WideIos * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void StreamBufferLock(std.q * _Right);
+  public static unsafe extern void StreamBufferLock(std.StreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.q * IosGetBuffer(std.ae * other);
+  public static unsafe extern std.StreamBuffer * IosGetBuffer(std.Ios * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void WideStreamBufferUnlock(std.s * _Right);
+  public static unsafe extern void WideStreamBufferUnlock(std.WideStreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void StreamBufferUnlock(std.q * _Right);
+  public static unsafe extern void StreamBufferUnlock(std.StreamBuffer * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void LockitDestroy(std._Lockit * other);
+  public static unsafe extern void LockitDestroy(std._Lockit * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void FacetIncrementReference(std.locale.facet * category);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -66,94 +66,94 @@ internal static partial class Module {
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.UInt32 LocaleIdGetIndex(std.locale.id * id);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std._Lockit * LockitCreate(std._Lockit * other, System.Int32 _Kindx);
+  public static unsafe extern std._Lockit * LockitCreate(std._Lockit * this_, System.Int32 _Kindx);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.UInt32 WideCtypeGetCategory(std.locale.facet * * pp);
   [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void StringDestroy(std.f * this_);
+  public static unsafe extern void StringDestroy(std.String * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringAppend(std.f * this_, std.f * other);
+  public static unsafe extern std.String * StringAppend(std.String * this_, std.String * other);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringCreate(std.f * this_, std.f * _Other);
+  public static unsafe extern std.String * StringCreate(std.String * this_, std.String * _Other);
   [DllImport("cxxrt", EntryPoint = "StringCreateFromText")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringCreate(std.f * this_, System.SByte * _Ntcts);
+  public static unsafe extern std.String * StringCreate(std.String * this_, System.SByte * _Ntcts);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringCreate(std.f * this_, System.UInt32 _Num, System.SByte _Ch);
+  public static unsafe extern std.String * StringCreate(std.String * this_, System.UInt32 _Num, System.SByte _Ch);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringAppend(std.f * this_, System.SByte * _Ntcts);
+  public static unsafe extern std.String * StringAppend(std.String * this_, System.SByte * _Ntcts);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringAppend(std.f * this_, System.SByte _Ch);
+  public static unsafe extern std.String * StringAppend(std.String * this_, System.SByte _Ch);
   [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void WideStringDestroy(std.z * other);
+  public static unsafe extern void WideStringDestroy(std.WideString * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringAppend(std.z * this_, std.z * other);
+  public static unsafe extern std.WideString * WideStringAppend(std.WideString * this_, std.WideString * other);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringCreate(std.z * this_, std.z * other);
+  public static unsafe extern std.WideString * WideStringCreate(std.WideString * this_, std.WideString * other);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringCreate(std.z * this_, System.UInt16 * _Ntcts);
+  public static unsafe extern std.WideString * WideStringCreate(std.WideString * this_, System.UInt16 * _Ntcts);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringCreate(std.z * this_, System.UInt32 _Num, System.UInt16 _Ch);
+  public static unsafe extern std.WideString * WideStringCreate(std.WideString * this_, System.UInt32 _Num, System.UInt16 _Ch);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringAppend(std.z * this_, System.UInt16 * _Ntcts);
+  public static unsafe extern std.WideString * WideStringAppend(std.WideString * this_, System.UInt16 * _Ntcts);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringAppend(std.z * this_, System.UInt16 _Ch);
+  public static unsafe extern std.WideString * WideStringAppend(std.WideString * this_, System.UInt16 _Ch);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.l * WideOutputFlush(std.l * inc);
+  public static unsafe extern std.WideOutputStream * WideOutputFlush(std.WideOutputStream * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.l * WideIosGetTie(std.af * sb);
+  public static unsafe extern std.WideOutputStream * WideIosGetTie(std.WideIos * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean IosBaseGood(std.ios_base * _Ios_base);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void WideOutputFinish(std.l * other);
+  public static unsafe extern void WideOutputFinish(std.WideOutputStream * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static extern System.Boolean UncaughtException();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe extern System.Boolean WideInputPrefix(std.n * this_, System.Boolean _UseLocks);
+  public static unsafe extern System.Boolean WideInputPrefix(std.WideInputStream * this_, System.Boolean _UseLocks);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe extern System.Boolean InputPrefix(std.o * this_, System.Boolean _UseLocks);
+  public static unsafe extern System.Boolean InputPrefix(std.InputStream * this_, System.Boolean _UseLocks);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.m * OutputFlush(std.m * other);
+  public static unsafe extern std.OutputStream * OutputFlush(std.OutputStream * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.m * IosGetTie(std.ae * other);
+  public static unsafe extern std.OutputStream * IosGetTie(std.Ios * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void OutputFinish(std.m * other);
+  public static unsafe extern void OutputFinish(std.OutputStream * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 IosBaseFlags(std.ios_base * this_, System.Int32 _Kind);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void __CxxUnregisterExceptionObject(void * pExceptionObject, System.Int32 frameCount);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void IosSetState(std.ae * This, System.Int32 _State, System.Boolean _Init);
+  public static unsafe extern void IosSetState(std.Ios * this_, System.Int32 _State, System.Boolean _Init);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 __CxxRegisterExceptionObject(void * pExceptionObject, void * pExcepInfo);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.Int32 StreamBufferGetChar(std.q * _Right);
+  public static unsafe extern System.Int32 StreamBufferGetChar(std.StreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringInsert(std.f * this_, System.UInt32 _Pos, System.SByte _Ch);
+  public static unsafe extern std.String * StringInsert(std.String * this_, System.UInt32 _Pos, System.SByte _Ch);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.SByte CharFromInt(System.Int32 * _Src);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe extern System.Boolean CtypeIs(std.i * this_, System.Int16 _Meta, System.SByte _Byte);
+  public static unsafe extern System.Boolean CtypeIs(std.Ctype * this_, System.Int16 _Meta, System.SByte _Byte);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean IntTypesEqual(System.Int32 * _Left, System.Int32 * _Right);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.Int32 StreamBufferBumpChar(std.q * _Right);
+  public static unsafe extern System.Int32 StreamBufferBumpChar(std.StreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt32 StringLength(std.f * this_);
+  public static unsafe extern System.UInt32 StringLength(std.String * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 IosBaseFlags(std.ios_base * _Ios_base);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringErase(std.f * this_, System.UInt32 _Pos, System.UInt32 _Off);
+  public static unsafe extern std.String * StringErase(std.String * this_, System.UInt32 _Pos, System.UInt32 _Off);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void LocaleDestroy(std.locale * _Right);
+  public static unsafe extern void LocaleDestroy(std.locale * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern std.locale * IosBaseGetLocale(std.ios_base * ios_base, std.locale * loc);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -163,71 +163,71 @@ internal static partial class Module {
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 __CxxExceptionFilter(void * ppExceptionObject, void * pType, System.Int32 adjectives, void * pExceptionInfo);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt32 StringSize(std.f * this_);
+  public static unsafe extern System.UInt32 StringSize(std.String * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.Int32 StreamBufferNextChar(std.q * _Right);
+  public static unsafe extern System.Int32 StreamBufferNextChar(std.StreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 CharToIntType(System.SByte * pStr);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.SByte * StringCharAt(std.f * this_, System.UInt32 _Pos);
+  public static unsafe extern System.SByte * StringCharAt(std.String * this_, System.UInt32 _Pos);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.SByte IosFill(std.ae * this_);
+  public static unsafe extern System.SByte IosFill(std.Ios * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.Int32 StreamBufferPutChar(std.q * _Right, System.SByte _Ch);
+  public static unsafe extern System.Int32 StreamBufferPutChar(std.StreamBuffer * this_, System.SByte _Ch);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.Int32 IosBaseWidth(std.ios_base * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void WideIosSetState(std.af * this_, System.Int32 mask, System.Boolean deflt);
+  public static unsafe extern void WideIosSetState(std.WideIos * this_, System.Int32 mask, System.Boolean deflt);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideStreamBufferGetChar(std.s * _This);
+  public static unsafe extern System.UInt16 WideStreamBufferGetChar(std.WideStreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringInsert(std.z * this_, System.UInt32 _Pos, System.UInt16 _Ch);
+  public static unsafe extern std.WideString * WideStringInsert(std.WideString * this_, System.UInt32 _Pos, System.UInt16 _Ch);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.UInt16 WideCharFromInt(System.UInt16 * _Src);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe extern System.Boolean WideCtypeIs(std.j * this_, System.Int16 _Meta, System.UInt16 _Char);
+  public static unsafe extern System.Boolean WideCtypeIs(std.WideCtype * this_, System.Int16 _Meta, System.UInt16 _Char);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe extern System.Boolean WideIntTypesEqual(System.UInt16 * _Left, System.UInt16 * _Right);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideStreamBufferBumpChar(std.s * this_);
+  public static unsafe extern System.UInt16 WideStreamBufferBumpChar(std.WideStreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt32 WideStringLength(std.z * this_);
+  public static unsafe extern System.UInt32 WideStringLength(std.WideString * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.z * WideStringErase(std.z * this_, System.UInt32 _Pos, System.UInt32 _N0);
+  public static unsafe extern std.WideString * WideStringErase(std.WideString * this_, System.UInt32 _Pos, System.UInt32 _N0);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt32 WideStringSize(std.z * this_);
+  public static unsafe extern System.UInt32 WideStringSize(std.WideString * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideStreamBufferNextChar(std.s * _This);
+  public static unsafe extern System.UInt16 WideStreamBufferNextChar(std.WideStreamBuffer * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern System.UInt16 WideCharToIntType(System.UInt16 * pstr);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 * WideStringCharAt(std.z * this_, System.UInt32 _Pos);
+  public static unsafe extern System.UInt16 * WideStringCharAt(std.WideString * this_, System.UInt32 _Pos);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideIosFill(std.af * other);
+  public static unsafe extern System.UInt16 WideIosFill(std.WideIos * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideStreamBufferPutChar(std.s * _This, System.UInt16 _Char);
+  public static unsafe extern System.UInt16 WideStreamBufferPutChar(std.WideStreamBuffer * this_, System.UInt16 _Char);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.SByte IosWiden(std.ae * this_, System.SByte _Byte);
+  public static unsafe extern System.SByte IosWiden(std.Ios * this_, System.SByte _Byte);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern System.UInt16 WideIosWiden(std.af * this_, System.SByte _Byte);
+  public static unsafe extern System.UInt16 WideIosWiden(std.WideIos * this_, System.SByte _Byte);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void MemoryFree(void * pUD);
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void * MemoryAllocate(System.UInt32 s);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringAssign(std.f * this_, System.SByte * _Ntcts);
+  public static unsafe extern std.String * StringAssign(std.String * this_, System.SByte * _Ntcts);
   [DllImport("cxxrt", EntryPoint = "StringCreateEmpty")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringCreate(std.f * this_);
+  public static unsafe extern std.String * StringCreate(std.String * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.ao * StreamInitCreate(std.ao * other, System.Int32 i);
+  public static unsafe extern std.StreamInit * StreamInitCreate(std.StreamInit * this_, System.Int32 i);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void StreamInitDestroy(std.ao * other);
+  public static unsafe extern void StreamInitDestroy(std.StreamInit * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void StreamInitRelease(std.ao * other);
+  public static unsafe extern void StreamInitRelease(std.StreamInit * this_);
   [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glEnd();
@@ -262,13 +262,13 @@ internal static partial class Module {
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern GLUquadric * gluNewQuadric();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void FileStreamDestroy(std.ak * this_);
+  public static unsafe extern void FileStreamDestroy(std.FileStream * this_);
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void FileStreamClose(std.ak * this_);
+  public static unsafe extern void FileStreamClose(std.FileStream * this_);
   [DllImport("cxxrt", EntryPoint = "InputReadFloat")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.o * InputRead(std.o * this_, System.Single * _Val);
+  public static unsafe extern std.InputStream * InputRead(std.InputStream * this_, System.Single * _Val);
   [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void glVertex4fv(System.Single * v);
@@ -286,13 +286,13 @@ internal static partial class Module {
   public static unsafe extern void gluQuadricTexture(GLUquadric * quad, System.Byte texture);
   [DllImport("cxxrt", EntryPoint = "InputReadCount")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.o * InputRead(std.o * this_, System.UInt32 * _Val);
+  public static unsafe extern std.InputStream * InputRead(std.InputStream * this_, System.UInt32 * _Val);
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern void FileStreamOpen(std.ak * this_, System.SByte * _Str, System.Int32 _Count, System.Int32 _Off);
+  public static unsafe extern void FileStreamOpen(std.FileStream * this_, System.SByte * fileName, System.Int32 mode, System.Int32 protection);
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.ak * FileStreamCreate(std.ak * this_, System.Int32 _Off);
+  public static unsafe extern std.FileStream * FileStreamCreate(std.FileStream * this_, System.Int32 flags);
   [DllImport("libGL.so.1")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glDisable(System.UInt32 cap);
@@ -310,7 +310,7 @@ internal static partial class Module {
   public static unsafe extern void glLightfv(System.UInt32 light, System.UInt32 pname, System.Single * @params);
   [DllImport("cxxrt")]
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.f * StringAssign(std.f * this_, std.f * _Right);
+  public static unsafe extern std.String * StringAssign(std.String * this_, std.String * _Right);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern void glLightModeli(System.UInt32 pname, System.Int32 param);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -355,7 +355,7 @@ internal static partial class Module {
   public static unsafe extern void GLWindowSetSize(gxbase.GLWindow * window, System.Int32 newx, System.Int32 newy);
   [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern gxbase.GLWindow * GLWindowCreate(gxbase.GLWindow * other);
+  public static unsafe extern gxbase.GLWindow * GLWindowCreate(gxbase.GLWindow * this_);
   [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static unsafe extern void GLWindowDestroy(gxbase.GLWindow * winclass);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -374,7 +374,7 @@ internal static partial class Module {
   public static extern System.Int32 tolower(System.Int32 c);
   [DllImport("gxbase")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SpecialName, System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern gxbase.App * AppCreate(gxbase.App * other);
+  public static unsafe extern gxbase.App * AppCreate(gxbase.App * this_);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Double TimerElapsed();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -399,7 +399,7 @@ internal static partial class Module {
   public static extern System.Int32 getche();
   [DllImport("cxxrt")]
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
-  public static unsafe extern std.m * OutputWriteString(std.m * other, System.SByte * _File);
+  public static unsafe extern std.OutputStream * OutputWriteString(std.OutputStream * this_, System.SByte * text);
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
   public static extern System.Double TimerDelta();
   [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -437,7 +437,7 @@ internal static partial class Module {
   /// mode is clamp to edge and the env mode is modulate. Mipmaps are built while the texture is
   /// still bound. The pixel data is freed only after the build, because the build reads it.
   /// </summary>
-  public static unsafe void BitmapFileLoad(BitmapFile * self, std.f * filename) {
+  public static unsafe void BitmapFileLoad(BitmapFile * self, std.String * filename) {
     ImageLoad((gxbase.Image *)(((SByte*)self)+0), StringCStr(filename));
     glGenTextures(1, (UInt32*)(((SByte*)self)+8));
     glBindTexture(((UInt32)(3553)), ((UInt32)(*(((Int32*)(((SByte*)self)+8))))));
@@ -450,12 +450,12 @@ internal static partial class Module {
     ImageFree((gxbase.Image *)(((SByte*)self)+0));
   }
   [SpecialName]
-  public static unsafe std.c * AllocatorCreate(std.c * ret, std.c * other)
+  public static unsafe std.Allocator * AllocatorCreate(std.Allocator * ret, std.Allocator * other)
   {
     return ret;
   }
   [SpecialName]
-  public static unsafe std.e * WideAllocatorCreate(std.e * ret, std.e * other)
+  public static unsafe std.WideAllocator * WideAllocatorCreate(std.WideAllocator * ret, std.WideAllocator * other)
   {
     return ret;
   }
@@ -463,19 +463,19 @@ internal static partial class Module {
   /// The sentry's ok byte is at offset 4. The same layout holds for all four stream sentries.
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe System.Boolean WideOutputSentryOk(std.l.sentry * this_) {
+  public static unsafe System.Boolean WideOutputSentryOk(std.WideOutputStream.sentry * this_) {
     return *(((SByte*)this_)+4) != 0;
   }
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe System.Boolean WideInputSentryOk(std.n.sentry * this_) {
+  public static unsafe System.Boolean WideInputSentryOk(std.WideInputStream.sentry * this_) {
     return *(((SByte*)this_)+4) != 0;
   }
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe System.Boolean InputSentryOk(std.o.sentry * this_) {
+  public static unsafe System.Boolean InputSentryOk(std.InputStream.sentry * this_) {
     return *(((SByte*)this_)+4) != 0;
   }
   [return: MarshalAs(UnmanagedType.U1)]
-  public static unsafe System.Boolean OutputSentryOk(std.m.sentry * this_) {
+  public static unsafe System.Boolean OutputSentryOk(std.OutputStream.sentry * this_) {
     return *(((SByte*)this_)+4) != 0;
   }
   /// <summary>
@@ -1161,7 +1161,7 @@ internal static partial class Module {
     UInt32 index = 0;
     if (index < ((UInt32)(*(((Int32*)(((SByte*)self)+616)))))) {
       SByte** vertices = (SByte**)(((SByte*)self)+620);
-      std.o* stream = (std.o *)(((SByte*)self)+8);
+      std.InputStream* stream = (std.InputStream *)(((SByte*)self)+8);
       Int32 offset = 0;
       do {
         Single* vertex = (Single*)(*vertices + offset);
@@ -1173,7 +1173,7 @@ internal static partial class Module {
         offset = offset + 16;
       } while (index < ((UInt32)(*(((Int32*)(((SByte*)self)+616))))));
     }
-    FileStreamClose((std.ak *)(((SByte*)self)+8));
+    FileStreamClose((std.FileStream *)(((SByte*)self)+8));
   }
   /// <summary>
   /// Floor normals are three floats (12 bytes) each and use the same count as the vertices, so the
@@ -1184,7 +1184,7 @@ internal static partial class Module {
     UInt32 index = 0;
     if (index < ((UInt32)(*(((Int32*)(((SByte*)self)+616)))))) {
       SByte** normals = (SByte**)(((SByte*)self)+624);
-      std.o* stream = (std.o *)(((SByte*)self)+160);
+      std.InputStream* stream = (std.InputStream *)(((SByte*)self)+160);
       Int32 offset = 0;
       do {
         Single* normal = (Single*)(*normals + offset);
@@ -1195,7 +1195,7 @@ internal static partial class Module {
         offset = offset + 12;
       } while (index < ((UInt32)(*(((Int32*)(((SByte*)self)+616))))));
     }
-    FileStreamClose((std.ak *)(((SByte*)self)+160));
+    FileStreamClose((std.FileStream *)(((SByte*)self)+160));
     *(((Single*)(((SByte*)self)+632))) = 0.0f;
     *(((Single*)(((SByte*)self)+636))) = 0.0f;
     *(((Single*)(((SByte*)self)+640))) = 0.0f;
@@ -1214,7 +1214,7 @@ internal static partial class Module {
     UInt32 index = 0;
     if (index < ((UInt32)(*(((Int32*)self))))) {
       SByte** normals = (SByte**)(((SByte*)self)+628);
-      std.o* stream = (std.o *)(((SByte*)self)+464);
+      std.InputStream* stream = (std.InputStream *)(((SByte*)self)+464);
       Int32 offset = 0;
       do {
         Single* normal = (Single*)(offset + *normals);
@@ -1225,7 +1225,7 @@ internal static partial class Module {
         offset = offset + 12;
       } while (index < ((UInt32)(*(((Int32*)self)))));
     }
-    FileStreamClose((std.ak *)(((SByte*)self)+464));
+    FileStreamClose((std.FileStream *)(((SByte*)self)+464));
     *(((Single*)(((SByte*)self)+664))) = 0.0f;
     *(((Single*)(((SByte*)self)+668))) = 0.0f;
     *(((Single*)(((SByte*)self)+672))) = 1.0f;
@@ -1266,7 +1266,7 @@ internal static partial class Module {
     UInt32 index = 0;
     if (index < ((UInt32)(*(((Int32*)self))))) {
       SByte** vertices = (SByte**)(((SByte*)self)+4);
-      std.o* stream = (std.o *)(((SByte*)self)+312);
+      std.InputStream* stream = (std.InputStream *)(((SByte*)self)+312);
       Int32 offset = 0;
       do {
         Single* vertex = (Single*)(*vertices + offset);
@@ -1278,7 +1278,7 @@ internal static partial class Module {
         offset = offset + 16;
       } while (index < ((UInt32)(*(((Int32*)self)))));
     }
-    FileStreamClose((std.ak *)(((SByte*)self)+312));
+    FileStreamClose((std.FileStream *)(((SByte*)self)+312));
   }
   /// <summary>
   /// The texture index wraps after 3, so every group of four vertices takes the corners (0,0),
@@ -1551,11 +1551,11 @@ internal static partial class Module {
   public static unsafe UInt32 BitmapFileGetTexture(BitmapFile * self) {
     return ((UInt32)(*(((Int32*)(((SByte*)self)+8)))));
   }
-  public static unsafe void UserSetName(User * self, std.f * name) {
-    StringAssign((std.f *)(((SByte*)self)+0), name);
+  public static unsafe void UserSetName(User * self, std.String * name) {
+    StringAssign((std.String *)(((SByte*)self)+0), name);
   }
   public static unsafe SByte* UserGetName(User * self) {
-    return StringCStr((std.f *)(((SByte*)self)+0));
+    return StringCStr((std.String *)(((SByte*)self)+0));
   }
   public static unsafe void UserSetActive(User * self, [MarshalAs(UnmanagedType.U1)] Boolean value) {
     *(((bool*)(((SByte*)self)+32))) = value;
@@ -2264,7 +2264,7 @@ internal static partial class Module {
     return (Double)(*(((Single*)(((SByte*)self)+88))));
   }
   public static unsafe void UserDestroy(User * self) {
-    StringDestroy((std.f *)(((SByte*)self)+0));
+    StringDestroy((std.String *)(((SByte*)self)+0));
   }
   [SpecialName]
   public static unsafe Vector4f* Vector4fCreate(Vector4f* ret) {

@@ -34,23 +34,24 @@ namespace gxbase
 namespace std
 {
     /// <summary>A string; the stand-in keeps a pointer to the real one at 0.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 28)] public struct f { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] public struct String { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] public struct WideString { }
+    /// <summary>An input stream: the input file stream's base, at the same place.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct InputStream { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
     /// <summary>An input file stream; the stand-in keeps a pointer to the real one at 0.</summary>
-    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct o { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
-    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct ak { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct m { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct l { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct n { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] public struct z { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct q { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct s { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct ae { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct af { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct ao { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] public struct c { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] public struct e { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct i { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct j { }
+    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct FileStream { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct OutputStream { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct WideOutputStream { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct WideInputStream { [StructLayout(LayoutKind.Sequential, Size = 8)] public struct sentry { } }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct StreamBuffer { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct WideStreamBuffer { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct Ios { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct WideIos { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct StreamInit { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] public struct Allocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] public struct WideAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct Ctype { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct WideCtype { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] public struct ios_base { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] public struct _Lockit { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] public struct locale
@@ -58,9 +59,4 @@ namespace std
         [StructLayout(LayoutKind.Sequential, Size = 4)] public struct facet { }
         [StructLayout(LayoutKind.Sequential, Size = 4)] public struct id { }
     }
-    // The same string and file stream under the names the second rendering (003_part) uses.
-    [StructLayout(LayoutKind.Sequential, Size = 28)] public struct String { }
-    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct FileStream { }
-    [StructLayout(LayoutKind.Sequential, Size = 152)] public struct OutputStream { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] public struct TextStream { }
 }

@@ -58,7 +58,7 @@ internal static partial class Module {
     PuckSetStartPosition(PuckCreate((Puck *)(self + 7852)), 0.0f, 0.0f);
     DetectCollisionsCreate((DetectCollisions *)(self + 6408));
     HockeyRoomCreate((HockeyRoom *)(self + 1120));
-    std.f name;
+    std.String name;
     for (Int32 k = 0; k < textureFiles.Length; k++) {
       SByte* path = DataPath(textureFiles[k]);
       StringCreate(&name, path);
@@ -212,10 +212,10 @@ internal static partial class Module {
     UInt32* counts = stackalloc UInt32[4];
     for (Int32 k = 0; k < 4; k++) {
       SByte* path = DataPath(files[k]);
-      FileStreamCreate((std.ak *)(self + 8 + 152 * k), 0);
-      FileStreamOpen((std.ak *)(self + 8 + 152 * k), path, 1, 64);
+      FileStreamCreate((std.FileStream *)(self + 8 + 152 * k), 0);
+      FileStreamOpen((std.FileStream *)(self + 8 + 152 * k), path, 1, 64);
       Marshal.FreeHGlobal((IntPtr)path);
-      InputRead((std.o *)(self + 8 + 152 * k), counts + k);
+      InputRead((std.InputStream *)(self + 8 + 152 * k), counts + k);
     }
     *((UInt32*)(self + 616)) = counts[0];
     *((UInt32*)self) = counts[2];
@@ -232,8 +232,8 @@ internal static partial class Module {
     return ret;
   }
   [SpecialName]
-  public static unsafe User* UserCreate(User * ret, std.f * name) {
-    StringCreate((std.f *)ret);
+  public static unsafe User* UserCreate(User * ret, std.String * name) {
+    StringCreate((std.String *)ret);
     UserSetName(ret, name);
     UserSetActive(ret, true);
     return ret;
@@ -297,7 +297,7 @@ internal static partial class Module {
       name += (Char)c;
     }
     Ask("\n");
-    std.f text;
+    std.String text;
     SByte* chars = (SByte*)Marshal.StringToHGlobalAnsi(name);
     StringCreate(&text, chars);
     player = UserCreate((User *)MemoryAllocate(36), &text);

@@ -52,7 +52,7 @@ public unsafe class ServerTests
         {
             Module.players = players;
             Module.playerNumber = 1;
-            var name = default(std.f);
+            var name = default(std.String);
             Module.StringCreate(&name, (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("Anna"));
             Module.player = Module.UserCreate((User*)Module.MemoryAllocate(36), &name);
             byte* window = NewWindow(players == 2);

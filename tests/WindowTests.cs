@@ -84,9 +84,9 @@ public unsafe class WindowTests
         foreach (var (slot, file) in new[] { (8, vertices), (160, normals) })
         {
             var path = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(file);
-            Module.FileStreamCreate((std.ak*)(room + slot), 0);
-            Module.FileStreamOpen((std.ak*)(room + slot), path, 1, 64);
-            Module.InputRead((std.o*)(room + slot), &count);
+            Module.FileStreamCreate((std.FileStream*)(room + slot), 0);
+            Module.FileStreamOpen((std.FileStream*)(room + slot), path, 1, 64);
+            Module.InputRead((std.InputStream*)(room + slot), &count);
         }
         *(uint*)(room + 616) = count;
         *(void**)(room + 620) = Module.MemoryAllocate(count * 16);
