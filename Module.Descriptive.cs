@@ -71,11 +71,11 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.InputStream* WriteValue(std.InputStream* stream, float* value);
+	public static extern unsafe std.InputStream* ReadValue(std.InputStream* stream, float* value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.InputStream* WriteValue(std.InputStream* stream, uint* value);
+	public static extern unsafe std.InputStream* ReadValue(std.InputStream* stream, uint* value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -500,8 +500,8 @@ internal partial class Module
 		{
 			*hit = true;
 			SetFlipperMoving(flipper, false);
-			SetFlipperHitPuck(flipper, true);
 			SetFlipperReturning(flipper, true);
+			SetFlipperHitPuck(flipper, true);
 			TransferFlipperMomentum(detector, flipper, puck);
 		}
 		if (*hit)
@@ -513,8 +513,8 @@ internal partial class Module
 		{
 			*hit = true;
 			SetFlipperMoving(flipper, false);
-			SetFlipperHitPuck(flipper, true);
 			SetFlipperReturning(flipper, true);
+			SetFlipperHitPuck(flipper, true);
 			TransferFlipperMomentum(detector, flipper, puck);
 		}
 		if (*hit)
@@ -669,9 +669,9 @@ internal partial class Module
 		glPopMatrix();
 	}
 
-	public static unsafe void SetFlipperReturning(Flipper* flipper, [MarshalAs(UnmanagedType.U1)] bool returning)
+	public static unsafe void SetFlipperHitPuck(Flipper* flipper, [MarshalAs(UnmanagedType.U1)] bool hitPuck)
 	{
-		*(bool*)((byte*)flipper + 530) = returning;
+		*(bool*)((byte*)flipper + 530) = hitPuck;
 	}
 
 	/// <summary>
@@ -704,13 +704,13 @@ internal partial class Module
 		return *((byte*)flipper + 528) != 0;
 	}
 
-	public static unsafe void SetFlipperHitPuck(Flipper* flipper, [MarshalAs(UnmanagedType.U1)] bool hitPuck)
+	public static unsafe void SetFlipperReturning(Flipper* flipper, [MarshalAs(UnmanagedType.U1)] bool returning)
 	{
-		*(bool*)((byte*)flipper + 529) = hitPuck;
+		*(bool*)((byte*)flipper + 529) = returning;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool HasFlipperHitPuck(Flipper* flipper)
+	public static unsafe bool IsFlipperReturning(Flipper* flipper)
 	{
 		return *((byte*)flipper + 529) != 0;
 	}
@@ -729,41 +729,41 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The floor vertex count sits at offset 0 and bounds every floor loop below.
+	/// The wall vertex count sits at offset 0 and bounds every wall loop below.
 	/// </summary>
-	public static unsafe uint GetFloorVertexCount(HockeyRoom* room)
+	public static unsafe uint GetWallVertexCount(HockeyRoom* room)
 	{
 		return *(uint*)room;
 	}
 
 	/// <summary>
-	/// Each wall vertex is four floats. The count is at +616. The stream is closed at the end, so
-	/// it is written once per open.
+	/// Each floor vertex is four floats. The count is at +616. The stream is closed at the end, so
+	/// it is read once per open.
 	/// </summary>
-	public static unsafe void WriteWallVertices(HockeyRoom* room)
+	public static unsafe void LoadFloorVertices(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		std.InputStream* stream = (std.InputStream*)(self + 8);
 		for (uint i = 0u; i < *(uint*)(self + 616); i++)
 		{
 			float* vertex = *(float**)(self + 620) + i * 4u;
-			WriteValue(WriteValue(WriteValue(WriteValue(stream, vertex), vertex + 1), vertex + 2), vertex + 3);
+			ReadValue(ReadValue(ReadValue(ReadValue(stream, vertex), vertex + 1), vertex + 2), vertex + 3);
 		}
 		CloseFileStream((std.FileStream*)(self + 8));
 	}
 
 	/// <summary>
-	/// Wall normals are three floats per vertex and share the wall vertex count. The four texture
-	/// corners are then reused by every wall quad.
+	/// Floor normals are three floats per vertex and share the floor vertex count. The four texture
+	/// corners are then reused by every floor quad.
 	/// </summary>
-	public static unsafe void WriteWallNormals(HockeyRoom* room)
+	public static unsafe void LoadFloorNormals(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		std.InputStream* stream = (std.InputStream*)(self + 160);
 		for (uint i = 0u; i < *(uint*)(self + 616); i++)
 		{
 			float* normal = *(float**)(self + 624) + i * 3u;
-			WriteValue(WriteValue(WriteValue(stream, normal), normal + 1), normal + 2);
+			ReadValue(ReadValue(ReadValue(stream, normal), normal + 1), normal + 2);
 		}
 		CloseFileStream((std.FileStream*)(self + 160));
 		float* texCoords = (float*)(self + 632);
@@ -774,18 +774,18 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The table holds 16 texture coordinate pairs, consumed one per vertex by DrawFloor. A floor
+	/// The table holds 16 texture coordinate pairs, consumed one per vertex by DrawWalls. A wall
 	/// vertex count above 16 would read past it. The v values rise in pairs (0 to 0.24, then 0.72
 	/// to 1) across the strip.
 	/// </summary>
-	public static unsafe void WriteFloorNormals(HockeyRoom* room)
+	public static unsafe void LoadWallNormals(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		std.InputStream* stream = (std.InputStream*)(self + 464);
 		for (uint i = 0u; i < *(uint*)self; i++)
 		{
 			float* normal = *(float**)(self + 628) + i * 3u;
-			WriteValue(WriteValue(WriteValue(stream, normal), normal + 1), normal + 2);
+			ReadValue(ReadValue(ReadValue(stream, normal), normal + 1), normal + 2);
 		}
 		CloseFileStream((std.FileStream*)(self + 464));
 		float* texCoords = (float*)(self + 664);
@@ -807,23 +807,23 @@ internal partial class Module
 		texCoords[30] = 1f; texCoords[31] = 1f;
 	}
 
-	public static unsafe void WriteFloorVertices(HockeyRoom* room)
+	public static unsafe void LoadWallVertices(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		std.InputStream* stream = (std.InputStream*)(self + 312);
 		for (uint i = 0u; i < *(uint*)self; i++)
 		{
 			float* vertex = *(float**)(self + 4) + i * 4u;
-			WriteValue(WriteValue(WriteValue(WriteValue(stream, vertex), vertex + 1), vertex + 2), vertex + 3);
+			ReadValue(ReadValue(ReadValue(ReadValue(stream, vertex), vertex + 1), vertex + 2), vertex + 3);
 		}
 		CloseFileStream((std.FileStream*)(self + 312));
 	}
 
 	/// <summary>
 	/// The corner index cycles through 0 to 3, so each group of four vertices gets the four
-	/// corners. This assumes the wall vertex count is a multiple of four.
+	/// corners. This assumes the floor vertex count is a multiple of four.
 	/// </summary>
-	public static unsafe void DrawWalls(HockeyRoom* room)
+	public static unsafe void DrawFloor(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		uint corner = 0u;
@@ -846,7 +846,7 @@ internal partial class Module
 	/// Two cones start at radius 0.1 at y −5 and widen to 5. One extends 5 units down and the other
 	/// 2.49 units up. GL_SMOOTH normals and texture coordinates are requested for each.
 	/// </summary>
-	public static unsafe void DrawOuterFloor(HockeyRoom* room)
+	public static unsafe void DrawGoals(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		GLUquadric* lower = *(GLUquadric**)(self + 792);
@@ -875,7 +875,7 @@ internal partial class Module
 	/// As a quad strip, each pair of vertices shares the same v coordinate taken from the table
 	/// above.
 	/// </summary>
-	public static unsafe void DrawFloor(HockeyRoom* room)
+	public static unsafe void DrawWalls(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		glBegin(8u); // GL_QUAD_STRIP
@@ -890,7 +890,7 @@ internal partial class Module
 		glEnd();
 	}
 
-	public static unsafe void DrawFloorSolid(HockeyRoom* room)
+	public static unsafe void DrawWallQuads(HockeyRoom* room)
 	{
 		byte* self = (byte*)room;
 		glBegin(7u); // GL_QUADS
