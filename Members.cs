@@ -73,20 +73,20 @@ internal static partial class Module {
   /// (tag 8) are turned a quarter so that they point to −x, flippers 5 (tag 6) and 6 (tag 7) so that
   /// they point to +x.
   /// </summary>
-  public static unsafe void CheckSideFlipperCollision(DetectCollisions * self, Vector4f * tops, Vector4f * right3, Vector4f * left1b, Vector4f * rightbar3, Vector4f * leftbar3, Vector4f * leftbar3b, Boolean * inzone, Flipper * flipper, Puck * puck, Int32 tag)
+  public static unsafe void CheckSideFlipperCollision(DetectCollisions * self, Vector4f * position, Vector4f * edgeStart, Vector4f * edgeEnd, Vector4f * pivot, Vector4f * tipStart, Vector4f * tipEnd, Boolean * inzone, Flipper * flipper, Puck * puck, Int32 tag)
   {
     Single sin = (tag == 5 || tag == 8) ? 1.0f : -1.0f;
-    TurnAndPlace(self, tops, 0.0f, sin);
-    TurnAndPlace(self, right3, 0.0f, sin);
-    TurnAndPlace(self, left1b, 0.0f, sin);
-    TurnAndPlace(self, rightbar3, 0.0f, sin);
-    TurnAndPlace(self, leftbar3, 0.0f, sin);
-    TurnAndPlace(self, leftbar3b, 0.0f, sin);
-    Single hitTopsRight3 = ((Single)(DistanceToSegment(self, puck, right3, left1b)));
-    *(((Single*)(((SByte*)self)+776))) = hitTopsRight3;
-    Single hitTopsLeft3 = ((Single)(DistanceToSegment(self, puck, leftbar3b, leftbar3)));
-    *(((Single*)(((SByte*)self)+780))) = hitTopsLeft3;
-    DetectCollisionsHandleHits(self, hitTopsRight3, inzone, flipper, puck, tops, hitTopsLeft3, rightbar3);
+    TurnAndPlace(self, position, 0.0f, sin);
+    TurnAndPlace(self, edgeStart, 0.0f, sin);
+    TurnAndPlace(self, edgeEnd, 0.0f, sin);
+    TurnAndPlace(self, pivot, 0.0f, sin);
+    TurnAndPlace(self, tipStart, 0.0f, sin);
+    TurnAndPlace(self, tipEnd, 0.0f, sin);
+    Single edgeDistance = ((Single)(DistanceToSegment(self, puck, edgeStart, edgeEnd)));
+    *(((Single*)(((SByte*)self)+776))) = edgeDistance;
+    Single tipDistance = ((Single)(DistanceToSegment(self, puck, tipEnd, tipStart)));
+    *(((Single*)(((SByte*)self)+780))) = tipDistance;
+    DetectCollisionsHandleHits(self, edgeDistance, inzone, flipper, puck, position, tipDistance, pivot);
   }
   /// <summary>Distance in the rink plane from the puck's centre (x at 0, z at 4) to the segment a-b.</summary>
   public static unsafe Double DistanceToSegment(DetectCollisions * self, Puck * puck, Vector4f * a, Vector4f * b) {

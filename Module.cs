@@ -668,29 +668,29 @@ internal static partial class Module {
   /// transforms the template vertices in place. Without the reset, the next flipper would start
   /// from vertices already moved by the previous one.
   /// </summary>
-  public static unsafe void DetectCollisionsEightFlippers(DetectCollisions * self, Flipper * left, Flipper * right1, Flipper * right1b, Flipper * right3, Flipper * left1, Flipper * left1b, Flipper * left3, Flipper * right3b, Puck * puck)
+  public static unsafe void DetectCollisionsEightFlippers(DetectCollisions * self, Flipper * flipper0, Flipper * flipper1, Flipper * flipper2, Flipper * flipper3, Flipper * flipper4, Flipper * flipper5, Flipper * flipper6, Flipper * flipper7, Puck * puck)
   {
-    *(((Single*)self)) = ((Single)((*((Double*)left))));
-    *(((Single*)(((SByte*)self)+4))) = ((Single)(*((Double*)((((SByte*)left)+8)))));
-    *(((Single*)(((SByte*)self)+8))) = ((Single)(*((Double*)((((SByte*)left)+16)))));
-    *(((Single*)(((SByte*)self)+16))) = ((Single)(((Single)((*((Double*)right1))) * -1.0f)));
-    *(((Single*)(((SByte*)self)+20))) = ((Single)(*((Double*)((((SByte*)right1)+8)))));
-    *(((Single*)(((SByte*)self)+24))) = ((Single)(*((Double*)((((SByte*)right1)+16)))));
-    *(((Single*)(((SByte*)self)+32))) = ((Single)((*((Double*)left1))));
-    *(((Single*)(((SByte*)self)+36))) = ((Single)(*((Double*)((((SByte*)left1)+8)))));
-    *(((Single*)(((SByte*)self)+40))) = ((Single)(((Single)(*((Double*)((((SByte*)left1)+16))))) * -1.0f));
-    *(((Single*)(((SByte*)self)+48))) = ((Single)((*((Double*)left1b))));
-    *(((Single*)(((SByte*)self)+52))) = ((Single)(*((Double*)((((SByte*)left1b)+8)))));
-    *(((Single*)(((SByte*)self)+56))) = ((Single)(((Single)(*((Double*)((((SByte*)left1b)+16))))) * -1.0f));
-    *(((Single*)(((SByte*)self)+64))) = ((Single)((*((Double*)left3))));
-    *(((Single*)(((SByte*)self)+68))) = ((Single)(*((Double*)((((SByte*)left3)+8)))));
-    *(((Single*)(((SByte*)self)+72))) = ((Single)(((Single)(*((Double*)((((SByte*)left3)+16))))) * -1.0f));
-    *(((Single*)(((SByte*)self)+80))) = ((Single)((*((Double*)right3b))));
-    *(((Single*)(((SByte*)self)+84))) = ((Single)(*((Double*)((((SByte*)right3b)+8)))));
-    *(((Single*)(((SByte*)self)+88))) = ((Single)(*((Double*)((((SByte*)right3b)+16)))));
+    *(((Single*)self)) = ((Single)((*((Double*)flipper0))));
+    *(((Single*)(((SByte*)self)+4))) = ((Single)(*((Double*)((((SByte*)flipper0)+8)))));
+    *(((Single*)(((SByte*)self)+8))) = ((Single)(*((Double*)((((SByte*)flipper0)+16)))));
+    *(((Single*)(((SByte*)self)+16))) = ((Single)((*((Double*)flipper1))) * -1.0f);
+    *(((Single*)(((SByte*)self)+20))) = ((Single)(*((Double*)((((SByte*)flipper1)+8)))));
+    *(((Single*)(((SByte*)self)+24))) = ((Single)(*((Double*)((((SByte*)flipper1)+16)))));
+    *(((Single*)(((SByte*)self)+32))) = ((Single)((*((Double*)flipper4))));
+    *(((Single*)(((SByte*)self)+36))) = ((Single)(*((Double*)((((SByte*)flipper4)+8)))));
+    *(((Single*)(((SByte*)self)+40))) = ((Single)(*((Double*)((((SByte*)flipper4)+16)))) * -1.0f);
+    *(((Single*)(((SByte*)self)+48))) = ((Single)((*((Double*)flipper5))));
+    *(((Single*)(((SByte*)self)+52))) = ((Single)(*((Double*)((((SByte*)flipper5)+8)))));
+    *(((Single*)(((SByte*)self)+56))) = ((Single)(*((Double*)((((SByte*)flipper5)+16)))) * -1.0f);
+    *(((Single*)(((SByte*)self)+64))) = ((Single)((*((Double*)flipper6))));
+    *(((Single*)(((SByte*)self)+68))) = ((Single)(*((Double*)((((SByte*)flipper6)+8)))));
+    *(((Single*)(((SByte*)self)+72))) = ((Single)(*((Double*)((((SByte*)flipper6)+16)))) * -1.0f);
+    *(((Single*)(((SByte*)self)+80))) = ((Single)((*((Double*)flipper7))));
+    *(((Single*)(((SByte*)self)+84))) = ((Single)(*((Double*)((((SByte*)flipper7)+8)))));
+    *(((Single*)(((SByte*)self)+88))) = ((Single)(*((Double*)((((SByte*)flipper7)+16)))));
     // Side 0 uses the flipper angle as given and side 1 uses its negative, so flippers facing each
     // other turn in opposite directions.
-    DetectCollisionsSetRotation(self, 0, left);
+    DetectCollisionsSetRotation(self, 0, flipper0);
     *(((Single*)(((SByte*)self)+596))) = 9.5f;
     *(((Single*)(((SByte*)self)+628))) = 4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
@@ -698,99 +698,99 @@ internal static partial class Module {
     // Left and right templates use different vertex pairs: 1264/1280 for side 0 and 1328/1344 for
     // side 1. The 96, 1392 and 1408 points are shared. Each flipper has its own zone byte, 1440 to
     // 1443, and the second group of four reuses those same four bytes.
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), left, puck, false);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), flipper0, puck, false);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, right1);
+    DetectCollisionsSetRotation(self, 1, flipper1);
     *(((Single*)(((SByte*)self)+596))) = -9.5f;
     *(((Single*)(((SByte*)self)+628))) = 4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, ((Vector4f *)(((SByte*)self)+16)), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), right1, puck, false);
+    DetectCollisionsCheckFlipper(self, ((Vector4f *)(((SByte*)self)+16)), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), flipper1, puck, false);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 0, right1b);
+    DetectCollisionsSetRotation(self, 0, flipper2);
     *(((Single*)(((SByte*)self)+596))) = -9.5f;
     *(((Single*)(((SByte*)self)+628))) = -4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), right1b, puck, true);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), flipper2, puck, true);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, right3);
+    DetectCollisionsSetRotation(self, 1, flipper3);
     *(((Single*)(((SByte*)self)+596))) = 9.5f;
     *(((Single*)(((SByte*)self)+628))) = -4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), right3, puck, true);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), flipper3, puck, true);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, left1);
+    DetectCollisionsSetRotation(self, 1, flipper4);
     *(((Single*)(((SByte*)self)+596))) = 4.5f;
     *(((Single*)(((SByte*)self)+628))) = 9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
     // The second group goes through CheckSideFlipperCollision, which takes a numeric tag (5 to 8) in place of the
-    // overright flag.
-    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+32), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), left1, puck, 5);
+    // mirrored flag.
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+32), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), flipper4, puck, 5);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 0, left1b);
+    DetectCollisionsSetRotation(self, 0, flipper5);
     *(((Single*)(((SByte*)self)+596))) = -4.5f;
     *(((Single*)(((SByte*)self)+628))) = 9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+48), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), left1b, puck, 6);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+48), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), flipper5, puck, 6);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, left3);
+    DetectCollisionsSetRotation(self, 1, flipper6);
     *(((Single*)(((SByte*)self)+596))) = -4.5f;
     *(((Single*)(((SByte*)self)+628))) = -9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+64), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), left3, puck, 7);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+64), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), flipper6, puck, 7);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 0, right3b);
+    DetectCollisionsSetRotation(self, 0, flipper7);
     *(((Single*)(((SByte*)self)+596))) = 4.5f;
     *(((Single*)(((SByte*)self)+628))) = -9.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+80), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), right3b, puck, 8);
+    CheckSideFlipperCollision(self, (Vector4f *)(((SByte*)self)+80), (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), flipper7, puck, 8);
     DetectCollisionsResetVertices(self);
   }
   /// <summary>
   /// Same sequence as the eight-flipper pass, limited to the first four flippers and their four
   /// zone bytes.
   /// </summary>
-  public static unsafe void DetectCollisionsFourFlippers(DetectCollisions * self, Flipper * left, Flipper * right1, Flipper * right1b, Flipper * right3, Puck * puck)
+  public static unsafe void DetectCollisionsFourFlippers(DetectCollisions * self, Flipper * flipper0, Flipper * flipper1, Flipper * flipper2, Flipper * flipper3, Puck * puck)
   {
-    *(((Single*)self)) = ((Single)((*((Double*)left))));
-    *(((Single*)(((SByte*)self)+4))) = ((Single)(*((Double*)((((SByte*)left)+8)))));
-    *(((Single*)(((SByte*)self)+8))) = ((Single)(*((Double*)((((SByte*)left)+16)))));
-    *(((Single*)(((SByte*)self)+16))) = ((Single)(((Single)((*((Double*)right1))) * -1.0f)));
-    *(((Single*)(((SByte*)self)+20))) = ((Single)(*((Double*)((((SByte*)right1)+8)))));
-    *(((Single*)(((SByte*)self)+24))) = ((Single)(*((Double*)((((SByte*)right1)+16)))));
-    DetectCollisionsSetRotation(self, 0, left);
+    *(((Single*)self)) = ((Single)((*((Double*)flipper0))));
+    *(((Single*)(((SByte*)self)+4))) = ((Single)(*((Double*)((((SByte*)flipper0)+8)))));
+    *(((Single*)(((SByte*)self)+8))) = ((Single)(*((Double*)((((SByte*)flipper0)+16)))));
+    *(((Single*)(((SByte*)self)+16))) = ((Single)((*((Double*)flipper1))) * -1.0f);
+    *(((Single*)(((SByte*)self)+20))) = ((Single)(*((Double*)((((SByte*)flipper1)+8)))));
+    *(((Single*)(((SByte*)self)+24))) = ((Single)(*((Double*)((((SByte*)flipper1)+16)))));
+    DetectCollisionsSetRotation(self, 0, flipper0);
     *(((Single*)(((SByte*)self)+596))) = 9.5f;
     *(((Single*)(((SByte*)self)+628))) = 4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), left, puck, false);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1440), flipper0, puck, false);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, right1);
+    DetectCollisionsSetRotation(self, 1, flipper1);
     *(((Single*)(((SByte*)self)+596))) = -9.5f;
     *(((Single*)(((SByte*)self)+628))) = 4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, ((Vector4f *)(((SByte*)self)+16)), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), right1, puck, false);
+    DetectCollisionsCheckFlipper(self, ((Vector4f *)(((SByte*)self)+16)), (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1441), flipper1, puck, false);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 0, right1b);
+    DetectCollisionsSetRotation(self, 0, flipper2);
     *(((Single*)(((SByte*)self)+596))) = -9.5f;
     *(((Single*)(((SByte*)self)+628))) = -4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), right1b, puck, true);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1264), (Vector4f *)(((SByte*)self)+1280), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1442), flipper2, puck, true);
     DetectCollisionsResetVertices(self);
-    DetectCollisionsSetRotation(self, 1, right3);
+    DetectCollisionsSetRotation(self, 1, flipper3);
     *(((Single*)(((SByte*)self)+596))) = 9.5f;
     *(((Single*)(((SByte*)self)+628))) = -4.5f;
     MatrixSet((Matrix *)(((SByte*)self)+264), (Single*)(((SByte*)self)+648));
     MatrixSet((Matrix *)(((SByte*)self)+136), (Single*)(((SByte*)self)+584));
-    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), right3, puck, true);
+    DetectCollisionsCheckFlipper(self, (Vector4f *)self, (Vector4f *)(((SByte*)self)+1328), (Vector4f *)(((SByte*)self)+1344), (Vector4f *)(((SByte*)self)+96), (Vector4f *)(((SByte*)self)+1392), (Vector4f *)(((SByte*)self)+1408), (Boolean *)(((SByte*)self)+1443), flipper3, puck, true);
     DetectCollisionsResetVertices(self);
   }
   /// <summary>
@@ -820,40 +820,40 @@ internal static partial class Module {
       *(((Single*)(((SByte*)self)+688))) = ((Single)(Math.Cos((System.Double)(((Single)(((Single)(*FlipperGetAngle(flipper))) * 0.0174500011653835f)) * -1.0f))));
     }
   }
-  public static unsafe void DetectCollisionsCheckFlipper(DetectCollisions * self, Vector4f * tops, Vector4f * right3, Vector4f * left1b, Vector4f * rightbar3, Vector4f * leftbar3, Vector4f * leftbar3b, Boolean * inzone, Flipper * flipper, Puck * puck, [MarshalAs(UnmanagedType.U1)] Boolean overright)
+  public static unsafe void DetectCollisionsCheckFlipper(DetectCollisions * self, Vector4f * position, Vector4f * edgeStart, Vector4f * edgeEnd, Vector4f * pivot, Vector4f * tipStart, Vector4f * tipEnd, Boolean * inzone, Flipper * flipper, Puck * puck, [MarshalAs(UnmanagedType.U1)] Boolean mirrored)
   {
-    // overright picks which transform (TransformPoint or TransformMirroredPoint) is applied to all six points before the distance
+    // mirrored picks which transform (TransformPoint or TransformMirroredPoint) is applied to all six points before the distance
     // tests. The eight-flipper and four-flipper passes set it to true only for the flippers placed
     // on the far side of the z axis.
-    if (!overright) {
-      TransformPoint(self, tops);
-      TransformPoint(self, right3);
-      TransformPoint(self, left1b);
-      TransformPoint(self, rightbar3);
-      TransformPoint(self, leftbar3);
-      TransformPoint(self, leftbar3b);
+    if (!mirrored) {
+      TransformPoint(self, position);
+      TransformPoint(self, edgeStart);
+      TransformPoint(self, edgeEnd);
+      TransformPoint(self, pivot);
+      TransformPoint(self, tipStart);
+      TransformPoint(self, tipEnd);
     } else {
-      TransformMirroredPoint(self, tops);
-      TransformMirroredPoint(self, right3);
-      TransformMirroredPoint(self, left1b);
-      TransformMirroredPoint(self, rightbar3);
-      TransformMirroredPoint(self, leftbar3);
-      TransformMirroredPoint(self, leftbar3b);
+      TransformMirroredPoint(self, position);
+      TransformMirroredPoint(self, edgeStart);
+      TransformMirroredPoint(self, edgeEnd);
+      TransformMirroredPoint(self, pivot);
+      TransformMirroredPoint(self, tipStart);
+      TransformMirroredPoint(self, tipEnd);
     }
     // The distance results are also written into fixed slots at 776 and 780, so the most recently
     // checked flipper's values remain readable after the pass.
-    Single hitTopsRight3 = ((Single)(DistanceToSegment(self, puck, right3, left1b)));
-    *(((Single*)(((SByte*)self)+776))) = hitTopsRight3;
-    Single hitTopsLeft3 = ((Single)(DistanceToSegment(self, puck, leftbar3b, leftbar3)));
-    *(((Single*)(((SByte*)self)+780))) = hitTopsLeft3;
-    DetectCollisionsHandleHits(self, hitTopsRight3, inzone, flipper, puck, tops, hitTopsLeft3, rightbar3);
+    Single edgeDistance = ((Single)(DistanceToSegment(self, puck, edgeStart, edgeEnd)));
+    *(((Single*)(((SByte*)self)+776))) = edgeDistance;
+    Single tipDistance = ((Single)(DistanceToSegment(self, puck, tipEnd, tipStart)));
+    *(((Single*)(((SByte*)self)+780))) = tipDistance;
+    DetectCollisionsHandleHits(self, edgeDistance, inzone, flipper, puck, position, tipDistance, pivot);
   }
-  public static unsafe void DetectCollisionsHandleHits(DetectCollisions * self, Single hitTopsRight3, Boolean * inzone, Flipper * flipper, Puck * puck, Vector4f * tops, Single hitTopsLeft3, Vector4f * rightbar3)
+  public static unsafe void DetectCollisionsHandleHits(DetectCollisions * self, Single edgeDistance, Boolean * inzone, Flipper * flipper, Puck * puck, Vector4f * edgeNormal, Single tipDistance, Vector4f * tipNormal)
   {
     // A hit means the measured distance is at most the puck radius, and a distance exactly equal
     // to the radius counts. The flipper's forward swing stops, it is marked as returning and hit,
     // and the impulse is applied before the response for the zone.
-    if (hitTopsRight3 <= PuckGetRadius(puck)) {
+    if (edgeDistance <= PuckGetRadius(puck)) {
       *((SByte*)inzone) = 1;
       FlipperSetFlipping(flipper, false);
       FlipperSetReturning(flipper, true);
@@ -865,11 +865,11 @@ internal static partial class Module {
     // hit.
     if (*((SByte*)inzone) != 0) {
       *((SByte*)inzone) = 0;
-      BouncePuck(self, puck, tops);
+      BouncePuck(self, puck, edgeNormal);
     }
     // The second edge is tested after the first one's response has run, so one call can apply two
     // impulses to the same puck.
-    if (hitTopsLeft3 <= PuckGetRadius(puck)) {
+    if (tipDistance <= PuckGetRadius(puck)) {
       *((SByte*)inzone) = 1;
       FlipperSetFlipping(flipper, false);
       FlipperSetReturning(flipper, true);
@@ -878,7 +878,7 @@ internal static partial class Module {
     }
     if (*((SByte*)inzone) != 0) {
       *((SByte*)inzone) = 0;
-      BouncePuck(self, puck, rightbar3);
+      BouncePuck(self, puck, tipNormal);
     }
   }
   /// <summary>
