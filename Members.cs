@@ -12,7 +12,7 @@ internal static partial class Module {
   public static Int32 lastMouseY;
   /// <summary>Where a held puck waits: x at this value, z at this value less 11.</summary>
   public static Single puckHoldPosition = 5.5f;
-  /// <summary>The x and z of the puck's default direction (y is 0).</summary>
+  /// <summary>The x and z of the puck's default direction (y is 0); a new puck sets out along (−x, 0, z).</summary>
   public static Double defaultDirectionComponent = 0.10000000149011612;
 
   /// <summary>

@@ -1239,9 +1239,9 @@ internal partial class Module
 		axis[1] = 0d;
 		axis[2] = 0d;
 		*(GLUquadric**)(self + 36) = gluNewQuadric();
-		direction[0] = -0.10000000149011612;
+		direction[0] = -defaultDirectionComponent;
 		direction[1] = 0d;
-		direction[2] = 0.10000000149011612;
+		direction[2] = defaultDirectionComponent;
 		axis[0] = 0.10000000149011612;
 		axis[1] = 0d;
 		axis[2] = 0d;
@@ -1271,9 +1271,9 @@ internal partial class Module
 	{
 		byte* self = (byte*)puck;
 		double* direction = (double*)(self + 40);
-		direction[0] = -0.10000000149011612;
+		direction[0] = -defaultDirectionComponent;
 		direction[1] = 0d;
-		direction[2] = 0.10000000149011612;
+		direction[2] = defaultDirectionComponent;
 		double* axis = (double*)(self + 64);
 		axis[0] = 0.10000000149011612;
 		axis[1] = 0d;

@@ -2087,9 +2087,9 @@ internal static partial class Module {
     *(impact + 1) = 0.0;
     *(impact + 2) = 0.0;
     *((GLUquadric**)(((SByte*)ret)+36)) = gluNewQuadric();
-    *direction = -0.10000000149011612;
+    *direction = -defaultDirectionComponent;
     *((Double*)(((SByte*)ret)+48)) = 0.0;
-    *((Double*)(((SByte*)ret)+56)) = 0.10000000149011612;
+    *((Double*)(((SByte*)ret)+56)) = defaultDirectionComponent;
     *impact = -0.10000000149011612;
     *((Double*)(((SByte*)ret)+72)) = 0.0;
     *((Double*)(((SByte*)ret)+80)) = 0.0;
@@ -2113,9 +2113,9 @@ internal static partial class Module {
   public static unsafe void PuckDestroy(Puck * self) {
   }
   public static unsafe void PuckResetVectors(Puck * self) {
-    *((Double*)(((SByte*)self)+40)) = -0.10000000149011612;
+    *((Double*)(((SByte*)self)+40)) = -defaultDirectionComponent;
     *((Double*)(((SByte*)self)+48)) = 0.0;
-    *((Double*)(((SByte*)self)+56)) = 0.10000000149011612;
+    *((Double*)(((SByte*)self)+56)) = defaultDirectionComponent;
     *((Double*)(((SByte*)self)+64)) = -0.10000000149011612;
     *((Double*)(((SByte*)self)+72)) = 0.0;
     *((Double*)(((SByte*)self)+80)) = 0.0;
