@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// The members that both renderings call and neither defines: 002 called them by short names
-/// (mi, lz, ma, ly, lx, lv, pg, ex, gy, gx, io), 003 by these.
+/// The members that the functions of Module.cs and Module.Descriptive.cs both call: the flipper's
+/// normals and swing, the collision checks' transforms, distance and bounce, and the shared values.
 /// </summary>
 internal static partial class Module {
   /// <summary>The flipper's share of the momentum it gives the puck when it strikes it.</summary>

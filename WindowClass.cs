@@ -3,8 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The client's start and the constructors and handlers nothing defined: WindowClass (002's layout),
-/// Lights, DetectCollisions, HockeyRoom, BitmapFile and User.
+/// The client's start, the window's constructor and its create and display handlers, and the
+/// constructors of Lights, DetectCollisions, HockeyRoom and User.
 /// </summary>
 internal static partial class Module {
   [UnmanagedFunctionPointer(CallingConvention.Cdecl)] unsafe delegate void WindowHandler(WindowClass * self);
