@@ -1062,9 +1062,9 @@ internal static partial class Module {
     return (Vector3d*)(((SByte*)self)+504);
   }
   public static unsafe void FlipperSetDirection(Flipper * self, Vector3d* value) {
-    *(((Double*)(((SByte*)self)+504))) = ((Double)(*((Double*)value)));
-    *(((Double*)(((SByte*)self)+504+8))) = ((Double)(*((Double*)(((SByte*)value)+8))));
-    *(((Double*)(((SByte*)self)+504+16))) = ((Double)(*((Double*)(((SByte*)value)+16))));
+    *(((Double*)(((SByte*)self)+504))) = *((Double*)value);
+    *(((Double*)(((SByte*)self)+504+8))) = *((Double*)(((SByte*)value)+8));
+    *(((Double*)(((SByte*)self)+504+16))) = *((Double*)(((SByte*)value)+16));
   }
   /// <summary>
   /// The step is 0.001 and the cap is 0.1, but the check runs before adding. A value just under 0.1
@@ -2171,17 +2171,17 @@ internal static partial class Module {
   /// set earlier is lost.
   /// </summary>
   public static unsafe void PuckSetDirection(Puck * self, Vector3d* value) {
-    *(((Double*)(((SByte*)self)+40))) = ((Double)(*((Double*)value)));
-    *(((Double*)(((SByte*)self)+40+8))) = ((Double)(*((Double*)(((SByte*)value)+8))));
-    *(((Double*)(((SByte*)self)+40+16))) = ((Double)(*((Double*)(((SByte*)value)+16))));
-    *(((Double*)(((SByte*)self)+64))) = ((Double)(*((Double*)value)));
-    *(((Double*)(((SByte*)self)+64+8))) = ((Double)(*((Double*)(((SByte*)value)+8))));
-    *(((Double*)(((SByte*)self)+64+16))) = ((Double)(*((Double*)(((SByte*)value)+16))));
+    *(((Double*)(((SByte*)self)+40))) = *((Double*)value);
+    *(((Double*)(((SByte*)self)+40+8))) = *((Double*)(((SByte*)value)+8));
+    *(((Double*)(((SByte*)self)+40+16))) = *((Double*)(((SByte*)value)+16));
+    *(((Double*)(((SByte*)self)+64))) = *((Double*)value);
+    *(((Double*)(((SByte*)self)+64+8))) = *((Double*)(((SByte*)value)+8));
+    *(((Double*)(((SByte*)self)+64+16))) = *((Double*)(((SByte*)value)+16));
   }
   public static unsafe void PuckSetImpact(Puck * self, Vector3d* value) {
-    *(((Double*)(((SByte*)self)+64))) = ((Double)(*((Double*)value)));
-    *(((Double*)(((SByte*)self)+64+8))) = ((Double)(*((Double*)(((SByte*)value)+8))));
-    *(((Double*)(((SByte*)self)+64+16))) = ((Double)(*((Double*)(((SByte*)value)+16))));
+    *(((Double*)(((SByte*)self)+64))) = *((Double*)value);
+    *(((Double*)(((SByte*)self)+64+8))) = *((Double*)(((SByte*)value)+8));
+    *(((Double*)(((SByte*)self)+64+16))) = *((Double*)(((SByte*)value)+16));
   }
   public static unsafe Single PuckGetVelocity(Puck * self) {
     return (Single)(*(((Single*)(((SByte*)self)+16))));
@@ -2268,20 +2268,20 @@ internal static partial class Module {
   }
   [SpecialName]
   public static unsafe Vector4f* Vector4fCreate(Vector4f* ret) {
-    *(((Single*)ret)) = ((Single)((Single)(0.0)));
-    *(((Single*)(((SByte*)ret)+4))) = ((Single)((Single)(0.0)));
-    *(((Single*)(((SByte*)ret)+8))) = ((Single)((Single)(0.0)));
-    *(((Single*)(((SByte*)ret)+12))) = ((Single)((Single)(0.0)));
+    *(((Single*)ret)) = 0.0f;
+    *(((Single*)(((SByte*)ret)+4))) = 0.0f;
+    *(((Single*)(((SByte*)ret)+8))) = 0.0f;
+    *(((Single*)(((SByte*)ret)+12))) = 0.0f;
     return ret;
   }
   public static unsafe void Vector4fDestroy(Vector4f* self) {
   }
   [SpecialName]
   public static unsafe Vector4f* Vector4fCreate(Vector4f* ret, Double x, Double y, Double z, Double w) {
-    *(((Single*)ret)) = ((Single)((Single)(x)));
-    *(((Single*)(((SByte*)ret)+4))) = ((Single)((Single)(y)));
-    *(((Single*)(((SByte*)ret)+8))) = ((Single)((Single)(z)));
-    *(((Single*)(((SByte*)ret)+12))) = ((Single)((Single)(w)));
+    *(((Single*)ret)) = (Single)x;
+    *(((Single*)(((SByte*)ret)+4))) = (Single)y;
+    *(((Single*)(((SByte*)ret)+8))) = (Single)z;
+    *(((Single*)(((SByte*)ret)+12))) = (Single)w;
     return ret;
   }
   /// <summary>
@@ -2289,15 +2289,15 @@ internal static partial class Module {
   /// SetDirection below uses 0, so translation leaves it unchanged.
   /// </summary>
   public static unsafe void Vector4fSetPoint(Vector4f* self, Vector3d* value) {
-    *(((Single*)self)) = ((Single)((Single)(*((Double*)value))));
-    *(((Single*)(((SByte*)self)+4))) = ((Single)((Single)(*((Double*)(((SByte*)value)+8)))));
-    *(((Single*)(((SByte*)self)+8))) = ((Single)((Single)(*((Double*)(((SByte*)value)+16)))));
+    *(((Single*)self)) = (Single)(*((Double*)value));
+    *(((Single*)(((SByte*)self)+4))) = (Single)(*((Double*)(((SByte*)value)+8)));
+    *(((Single*)(((SByte*)self)+8))) = (Single)(*((Double*)(((SByte*)value)+16)));
     *(((Single*)(((SByte*)self)+12))) = 1.0f;
   }
   public static unsafe void Vector4fSetDirection(Vector4f* self, Vector3d* value) {
-    *(((Single*)self)) = ((Single)((Single)(*((Double*)value))));
-    *(((Single*)(((SByte*)self)+4))) = ((Single)((Single)(*((Double*)(((SByte*)value)+8)))));
-    *(((Single*)(((SByte*)self)+8))) = ((Single)((Single)(*((Double*)(((SByte*)value)+16)))));
+    *(((Single*)self)) = (Single)(*((Double*)value));
+    *(((Single*)(((SByte*)self)+4))) = (Single)(*((Double*)(((SByte*)value)+8)));
+    *(((Single*)(((SByte*)self)+8))) = (Single)(*((Double*)(((SByte*)value)+16)));
     *(((Single*)(((SByte*)self)+12))) = 0.0f;
   }
 }

@@ -77,16 +77,16 @@ internal static partial class Module {
   /// <summary>The GL state the drawing relies on, and the projection.</summary>
   public static unsafe void WindowClassOnCreate(WindowClass * self) {
     glClearColor(0.1f, 0.1f, 0.2f, 1.0f);
-    glEnable(((UInt32)(2929)));
-    glDepthFunc(((UInt32)(515)));
-    glShadeModel(((UInt32)(7425)));
-    glEnable(((UInt32)(2896)));
-    glEnable(((UInt32)(2903)));
-    glColorMaterial(((UInt32)(1032)), ((UInt32)(5634)));
-    glMatrixMode(((UInt32)(5889)));
+    glEnable(2929);
+    glDepthFunc(515);
+    glShadeModel(7425);
+    glEnable(2896);
+    glEnable(2903);
+    glColorMaterial(1032, 5634);
+    glMatrixMode(5889);
     glLoadIdentity();
     gluPerspective(45.0, ((Double)(GLWindowWidth((gxbase.GLWindow *)self))) / Math.Max(1, GLWindowHeight((gxbase.GLWindow *)self)), 1.0, 200.0);
-    glMatrixMode(((UInt32)(5888)));
+    glMatrixMode(5888);
   }
   /// <summary>
   /// One frame: the view, the four lights, the rink, the flippers in play advanced and drawn, the
@@ -96,8 +96,8 @@ internal static partial class Module {
   public static unsafe void WindowClassOnDisplay(WindowClass * self) {
     SByte* window = (SByte*)self;
     HockeyRoom* room = (HockeyRoom *)(window + 1120);
-    glClear(((UInt32)(16640)));
-    glPolygonMode(((UInt32)(1032)), ((UInt32)(*((bool*)(window + 1119)) ? 6913 : 6914)));
+    glClear(16640);
+    glPolygonMode(1032, ((UInt32)(*((bool*)(window + 1119)) ? 6913 : 6914)));
     glLoadIdentity();
     glTranslatef(*((Single*)(window + 1920)), *((Single*)(window + 1924)), *((Single*)(window + 1932)) - 32.0f);
     glRotatef(55.0f, 1.0f, 0.0f, 0.0f);
@@ -113,14 +113,14 @@ internal static partial class Module {
         LightsSetPointLight(lights, ((UInt32)(16384 + k)), x, 6.0f, z, 1.0f);
       }
     }
-    glEnable(((UInt32)(3553)));
-    glBindTexture(((UInt32)(3553)), BitmapFileGetTexture((BitmapFile *)(window + 904)));
+    glEnable(3553);
+    glBindTexture(3553, BitmapFileGetTexture((BitmapFile *)(window + 904)));
     if (*((bool*)(window + 1116))) {
-      glDisable(((UInt32)(3553)));
+      glDisable(3553);
     }
     HockeyRoomDrawFloor(room);
-    glEnable(((UInt32)(3553)));
-    glBindTexture(((UInt32)(3553)), BitmapFileGetTexture((BitmapFile *)(window + 916)));
+    glEnable(3553);
+    glBindTexture(3553, BitmapFileGetTexture((BitmapFile *)(window + 916)));
     if (*((bool*)(window + 8061))) {
       HockeyRoomDrawWallQuads(room);
     } else {
@@ -129,15 +129,15 @@ internal static partial class Module {
     if (!*((bool*)(window + 1117))) {
       HockeyRoomDrawGoals(room);
     }
-    glDisable(((UInt32)(3553)));
+    glDisable(3553);
     WindowClassUpdateFlippers(self);
     Int32 inPlay = *((bool*)(window + 8062)) ? 4 : 8;
     MaterialData* material = (MaterialData *)(window + 56 + 100);
     if (*((bool*)(window + 1938))) {
-      glDisable(((UInt32)(2903)));
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4608)), MaterialDataGoldAmbient(material));
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4609)), MaterialDataGoldDiffuse(material));
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4610)), MaterialDataGoldSpecular(material));
+      glDisable(2903);
+      glMaterialfv(1032, 4608, MaterialDataGoldAmbient(material));
+      glMaterialfv(1032, 4609, MaterialDataGoldDiffuse(material));
+      glMaterialfv(1032, 4610, MaterialDataGoldSpecular(material));
     }
     for (Int32 k = 0; k < inPlay; k++) {
       Flipper* flipper = (Flipper *)(window + 1992 + 552 * k);
@@ -148,10 +148,10 @@ internal static partial class Module {
       FlipperSetAngle(flipper, &angle);
     }
     if (*((bool*)(window + 1938))) {
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4608)), MaterialDataDefaultAmbient(material));
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4609)), MaterialDataDefaultDiffuse(material));
-      glMaterialfv(((UInt32)(1032)), ((UInt32)(4610)), MaterialDataDefaultSpecular(material));
-      glEnable(((UInt32)(2903)));
+      glMaterialfv(1032, 4608, MaterialDataDefaultAmbient(material));
+      glMaterialfv(1032, 4609, MaterialDataDefaultDiffuse(material));
+      glMaterialfv(1032, 4610, MaterialDataDefaultSpecular(material));
+      glEnable(2903);
     }
     DetectCollisions* detector = (DetectCollisions *)(window + 6408);
     Puck* puck = (Puck *)(window + 7852);
@@ -160,14 +160,14 @@ internal static partial class Module {
     } else {
       DetectCollisionsEightFlippers(detector, (Flipper *)(window + 1992), (Flipper *)(window + 2544), (Flipper *)(window + 3096), (Flipper *)(window + 3648), (Flipper *)(window + 4200), (Flipper *)(window + 4752), (Flipper *)(window + 5304), (Flipper *)(window + 5856), puck);
     }
-    glEnable(((UInt32)(3553)));
-    glBindTexture(((UInt32)(3553)), BitmapFileGetTexture((BitmapFile *)(window + 928)));
+    glEnable(3553);
+    glBindTexture(3553, BitmapFileGetTexture((BitmapFile *)(window + 928)));
     if (game == null) {
       MoveAndDrawPuck(puck);
     } else {
       WindowClassPlayNetworked(self, puck);
     }
-    glDisable(((UInt32)(3553)));
+    glDisable(3553);
     WindowClassSwapBuffers(self);
   }
   /// <summary>White light with a little ambient, slowly fading with distance; spots point down.</summary>
