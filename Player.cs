@@ -397,7 +397,6 @@ class Player : MarshalByRefObject
     public void UpdateScore1(int score)
     {
         _Score.SetScore1(score);
-        return;
     }
     public void UpdateScore2(int score)
     {
@@ -478,56 +477,52 @@ class Player : MarshalByRefObject
         _Score.SetFlag4Right(flag);
     }
 
-    /// <summary>
-    /// The round trip through 1 and 0 returns the same value as the stored flag. It changes nothing
-    /// but the form of the expression.
-    /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer1LeftHit()
     {
-        return ((_Score.RetFlag1Left()) ? 1 : 0) != 0;
+        return _Score.RetFlag1Left();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer1RightHit()
     {
-        return ((_Score.RetFlag1Right()) ? 1 : 0) != 0;
+        return _Score.RetFlag1Right();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer2LeftHit()
     {
-        return ((_Score.RetFlag2Left()) ? 1 : 0) != 0;
+        return _Score.RetFlag2Left();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer2RightHit()
     {
-        return ((_Score.RetFlag2Right()) ? 1 : 0) != 0;
+        return _Score.RetFlag2Right();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer3LeftHit()
     {
-        return ((_Score.RetFlag3Left()) ? 1 : 0) != 0;
+        return _Score.RetFlag3Left();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer3RightHit()
     {
-        return ((_Score.RetFlag3Right()) ? 1 : 0) != 0;
+        return _Score.RetFlag3Right();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer4LeftHit()
     {
-        return ((_Score.RetFlag4Left()) ? 1 : 0) != 0;
+        return _Score.RetFlag4Left();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public bool GetPlayer4RightHit()
     {
-        return ((_Score.RetFlag4Right()) ? 1 : 0) != 0;
+        return _Score.RetFlag4Right();
     }
 
     /// <summary>
